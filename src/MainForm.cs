@@ -60,7 +60,7 @@ namespace DirectorApp
         /// -1 means no virtual machine is allocated; only values above zero count as an allocation.
         /// </summary>
         private int virtualMachineId = -1;
-        private Sfb.Shared.Forms.AutomationCodeControl currentRecordingControl;
+        private AutomationCodeControl currentRecordingControl;
         private bool focus;
         private readonly SortProperty sort = new SortProperty("Order", DevExpress.Xpo.DB.SortingDirection.Ascending);
         private readonly Timer recordingTimer = new Timer();
@@ -138,6 +138,13 @@ namespace DirectorApp
             // freeplay_CheckedChanged and advancedConnectionResumeButton_Click use Connection
             // without a null check, so it must exist before either can fire.
             Connection = new Connection { IsAuthor = true };
+            Connection.LoginComplete += RemoteControl_LoginComplete;
+            Connection.HelloResponse += RemoteControl_HelloResponse;
+            Connection.FatalError += RemoteControl_FatalError;
+            Connection.MenuResponse += RemoteControl_MenuResponse;
+            Connection.SoftwareRequest += RemoteControl_SoftwareRequest;
+            Connection.AnimationRequest += RemoteControl_AnimationRequest;
+            Connection.VirtualMachineDisconnected += Connection_VirtualMachineDisconnected;
             Log.Debug("Creating new StageWindow Instance");
             StageWindow = new StageWindow();
             StageWindow.Show();
@@ -865,10 +872,10 @@ namespace DirectorApp
             StageWindow.Height = 100;
 
             Log.Trace(string.Format("Move windows to the designated screens"));
-            Forms.MoveWindowToMonitor(primaryScreen, this.Handle, primaryScreen.WorkingArea);
+            Sfb.Shared.Forms.Forms.MoveWindowToMonitor(primaryScreen, this.Handle, primaryScreen.WorkingArea);
             // EnsureHandle creates the native window handle even if the WPF window has not been
             // shown yet, so the stage can be moved before it appears.
-            Forms.MoveWindowToMonitor(secondaryScreen, new System.Windows.Interop.WindowInteropHelper(StageWindow).EnsureHandle(), secondaryScreen.Bounds);
+            Sfb.Shared.Forms.Forms.MoveWindowToMonitor(secondaryScreen, new System.Windows.Interop.WindowInteropHelper(StageWindow).EnsureHandle(), secondaryScreen.Bounds);
 
             Size settingSize;
 
@@ -1220,7 +1227,7 @@ namespace DirectorApp
         }
 
         /// <summary>
-        /// Imports an IP-to-country CSV. Each row is matched to a Country by Identifier, and a
+        /// Imports an IP-to-country CSV. Each row is matched to a Country by CountryName, and a
         /// missing one is created from the row's country name and code. Each row's IpRange is
         /// committed separately, so if a row fails, the rows before it stay stored.
         /// </summary>
@@ -1244,7 +1251,7 @@ namespace DirectorApp
 
                     foreach (var item in IpsToCountries)
                     {
-                        Country country = uow.FindObject<Country>(new BinaryOperator("Identifier", item.Country));
+                        Country country = uow.FindObject<Country>(new BinaryOperator("CountryName", item.Country));
                         if (country == null)
                         {
                             country = new Country(uow) { CountryName = item.Country, CountryCode3 = item.CountryCode };

@@ -7,15 +7,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DirectorApp.Helper;
-using IceFrame.Wpf;
-using Logger;
 using PersistenceModel.Content.Courses;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Util;
 using CommonLib.Enums;
-using Util.CourseThumbnail;
 
 namespace DirectorApp.Controls
 {

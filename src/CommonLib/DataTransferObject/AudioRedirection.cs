@@ -1,0 +1,10 @@
+namespace CommonLib.DataTransferObject
+{
+    /// <summary>
+    /// Where the remote session's sound is played.
+    /// </summary>
+    public enum AudioRedirection
+    {
+        Local
+    }
+}

@@ -1,0 +1,8 @@
+namespace CommonLib.Enums
+{
+    public enum ApplicationType
+    {
+        Director,
+        Player
+    }
+}

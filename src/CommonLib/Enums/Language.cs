@@ -1,0 +1,10 @@
+namespace CommonLib.Enums
+{
+    public enum Language
+    {
+        en_US,
+        German,
+        French,
+        Spanish
+    }
+}

@@ -1,0 +1,9 @@
+namespace CommonLib.Enums
+{
+    public enum NmeaMode
+    {
+        None,
+        Replay,
+        Live
+    }
+}

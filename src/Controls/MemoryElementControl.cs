@@ -1,0 +1,23 @@
+using DevExpress.Data.Filtering;
+using DevExpress.Xpo;
+using PersistenceModel.Management.Software;
+
+namespace DirectorApp.Controls
+{
+    /// <summary>
+    /// The memory elements of the current course's software product (add2, save2, delete2).
+    /// </summary>
+    public class MemoryElementControl : ObjectGridControl
+    {
+        public MemoryElementControl()
+            : base(typeof(MemoryElement), new BinaryOperator("SoftwareProduct", MainForm.Instance.Course.SoftwareProduct),
+                MainForm.Instance.add2, MainForm.Instance.save2, MainForm.Instance.delete2, "Name", "Value")
+        {
+        }
+
+        protected override XPBaseObject CreateObject(Session session)
+        {
+            return new MemoryElement(session) { Name = "New Memory Element", SoftwareProduct = MainForm.Instance.Course.SoftwareProduct };
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace DirectorApp.Helper.Upload
+{
+    public enum UploadStatus
+    {
+        Waiting,
+        Uploading,
+        Complete,
+        Error,
+        Canceled
+    }
+}

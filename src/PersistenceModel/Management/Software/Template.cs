@@ -1,0 +1,19 @@
+using DevExpress.Xpo;
+using Sfb.Persistence.Base;
+
+namespace PersistenceModel.Management.Software
+{
+    public class Template : BasePersistentObject
+    {
+        public Template(Session session) : base(session)
+        {
+        }
+
+        private string fName;
+        public string Name
+        {
+            get { return fName; }
+            set { SetPropertyValue(nameof(Name), ref fName, value); }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Sfb.Shared.Logging
+{
+    public enum LogLevel
+    {
+        Trace,
+        Debug,
+        Info,
+        Warn,
+        Error
+    }
+}

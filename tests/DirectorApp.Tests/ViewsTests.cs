@@ -1,0 +1,266 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CommonLib.Enums;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using DirectorApp.Controls;
+using DirectorApp.Helper;
+using PersistenceModel.Content.Courses;
+using PersistenceModel.Management.Location;
+using PersistenceModel.Management.MasterData;
+using PersistenceModel.Management.Software;
+using Sfb.Persistence.Base;
+using Xunit;
+
+namespace DirectorApp.Tests
+{
+    /// <summary>
+    /// The course manager, the IP-to-country import, a grid view and the catalog, each through its own handlers.
+    /// </summary>
+    public class ViewsTests
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+
+        private static object Get(object target, string field)
+        {
+            for (var t = target.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(field, Any);
+                if (f != null) return f.GetValue(target);
+            }
+            throw new MissingFieldException(field);
+        }
+
+        private static void Click(object target, string handler, object sender = null)
+        {
+            var t = target.GetType();
+            while (t.GetMethod(handler, Any) == null) t = t.BaseType;
+            var m = t.GetMethod(handler, Any);
+            m.Invoke(target, new[] { sender, m.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null });
+        }
+
+        /// <summary>
+        /// A fresh data file with a logged-in admin, and a new MainForm as MainForm.Instance.
+        /// </summary>
+        private static MainForm NewMainForm(out string file)
+        {
+            file = TestData.NewDataFile();
+            BasePersistentObject.CurrentUser = new Customer(XpoHelper.Instance) { UserName = "t", Author = new Author(XpoHelper.Instance) { IsAdmin = true } };
+            XpoHelper.Instance.CommitChanges();
+            var form = (MainForm) Activator.CreateInstance(typeof(MainForm), true);
+            typeof(MainForm).GetField("instance", Any).SetValue(null, form);
+            return form;
+        }
+
+        private static int Rows(GridView grid)
+        {
+            int count = 0;
+            while (grid.GetRow(count) != null) count++;
+            return count;
+        }
+
+        private static string Label(TreeListNode node)
+        {
+            return (string) node.GetValue("colName");
+        }
+
+        [Fact]
+        public void CourseManagerAddsDeletesAndKeepsContent()
+        {
+            var form = NewMainForm(out string file);
+            form.Course = new Course(XpoHelper.Instance) { ContentName = "C" };
+            XpoHelper.Instance.CommitChanges();
+            var manager = new CourseManagerControl();
+            var tree = (TreeList) Get(manager, "treeList");
+            TreeListNode course = tree.Nodes[0];
+
+            Click(manager, "addUnit_ItemClick");
+            Assert.Equal(0, course.Nodes.Count);
+            Click(manager, "addModule_ItemClick");
+            TreeListNode module = course.Nodes[0];
+            Assert.Equal("1 - New Module", Label(module));
+            Assert.False(form.addModule.Enabled && form.addUnit.Enabled);
+
+            tree.FocusedNode = module;
+            Assert.True(form.addUnit.Enabled);
+            Assert.False(form.addModule.Enabled);
+            Click(manager, "addUnit_ItemClick");
+            TreeListNode unit = module.Nodes[0];
+            Assert.Equal("1.1 - New Unit", Label(unit));
+
+            tree.FocusedNode = unit;
+            Click(manager, "addTopic_ItemClick");
+            Click(manager, "addTest_ItemClick");
+            Assert.Equal(new[] { "1.1.1 - New Topic", "1.1.2 - New Test" }, unit.Nodes.Cast<TreeListNode>().Select(Label));
+
+            tree.FocusedNode = unit.Nodes[1];
+            Click(manager, "addInstruction_ItemClick");
+            Click(manager, "addExercise_ItemClick");
+            Assert.Equal(new[] { "1 In - New Instruction", "2 In - New Exercise" }, unit.Nodes[1].Nodes.Cast<TreeListNode>().Select(Label));
+
+            tree.FocusedNode = unit.Nodes[0];
+            Assert.True(form.delete1.Enabled);
+            Click(manager, "delete_ItemClick");
+            Assert.Equal("1.1.1 - New Test", Label(unit.Nodes[0]));
+            manager.Dispose();
+
+            // Restart: a new data layer on the same file.
+            XpoDefault.DataLayer = XpoDefault.GetDataLayer("Data Source=" + file, AutoCreateOption.DatabaseAndSchema);
+            typeof(XpoHelper).GetField("instance", Any).SetValue(null, null);
+            form.Course = XpoHelper.Instance.GetObjectByKey<Course>(form.Course.Oid);
+            manager = new CourseManagerControl();
+            tree = (TreeList) Get(manager, "treeList");
+            module = tree.Nodes[0].Nodes[0];
+            Assert.Equal("1 - New Module", Label(module));
+            module.Expanded = true;
+            Assert.Equal(new[] { "1.1.1 - New Test" }, module.Nodes[0].Nodes.Cast<TreeListNode>().Select(Label));
+            module.Nodes[0].Expanded = true;
+            Assert.Equal(new[] { "1 In - New Instruction", "2 In - New Exercise" }, module.Nodes[0].Nodes[0].Nodes.Cast<TreeListNode>().Select(Label));
+            manager.Dispose();
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ReadsCsvAndImportsOneCountryPerName()
+        {
+            var form = NewMainForm(out string file);
+            string csv = Path.GetTempFileName();
+            File.WriteAllLines(csv, new[]
+            {
+                "\"1.0.0.0\",\"1.0.0.255\",\"16777216\",\"16777471\",\"AU\",\"Australia\"",
+                "\"1.0.1.0\",\"1.0.3.255\",\"16777472\",\"16778239\",\"KR\",\"Korea, Republic of\"",
+                "\"1.0.4.0\",\"1.0.7.255\",\"16778240\",\"16779263\",\"AU\",\"Australia\"",
+                "\"1.0.8.0\",\"1.0.15.255\",\"16779264\",\"16781311\",\"KR\",\"Korea, Republic of\"",
+                "\"1.0.16.0\",\"1.0.31.255\",\"16781312\",\"16785407\",\"AU\",\"Australia\""
+            });
+            var rows = ImportIpToCountry.ReadFromCSV(csv);
+            Assert.Equal(5, rows.Count);
+            Assert.Equal("1.0.1.0", rows[1].StartIPv4);
+            Assert.Equal("1.0.3.255", rows[1].EndIPv4);
+            Assert.Equal(16777472L, rows[1].StartIPv4Number);
+            Assert.Equal(16778239L, rows[1].EndIPv4Number);
+            Assert.Equal("KR", rows[1].CountryCode);
+            Assert.Equal("Korea, Republic of", rows[1].Country);
+
+            Import(form, csv);
+            File.WriteAllText(csv, "");
+            Assert.Empty(ImportIpToCountry.ReadFromCSV(csv));
+            Import(form, csv);
+
+            using (var uow = new UnitOfWork())
+            {
+                Assert.Equal(new[] { "Australia", "Korea, Republic of" }, new XPCollection<Country>(uow).Select(c => c.CountryName).OrderBy(n => n));
+                Assert.Equal(3, uow.FindObject<Country>(new DevExpress.Data.Filtering.BinaryOperator("CountryName", "Australia")).IpRanges.Count);
+                Assert.Equal(5, new XPCollection<IpRange>(uow).Count);
+            }
+            File.Delete(csv);
+            File.Delete(file);
+        }
+
+        /// <summary>
+        /// Runs MainForm's import handler, answering its file dialog with the given path.
+        /// </summary>
+        private static void Import(MainForm form, string csv)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                {
+                    var all = dialog.Controls.Cast<Control>().SelectMany(Flatten).ToList();
+                    all.OfType<ComboBox>().Last().Text = csv;
+                    all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                    timer.Stop();
+                }
+            };
+            timer.Start();
+            Click(form, "addIpToCountryCSV_ItemClick");
+            timer.Dispose();
+        }
+
+        private static Control[] Flatten(Control c)
+        {
+            return new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Flatten)).ToArray();
+        }
+
+        [Fact]
+        public void TemplateViewAddsAndDeletes()
+        {
+            var form = NewMainForm(out string file);
+            using (var host = new Form())
+            {
+                var view = new TemplateControl { Dock = DockStyle.Fill };
+                host.Controls.Add(view);
+                host.Show();
+                Application.DoEvents();
+                Assert.True(form.add3.Enabled && form.delete3.Enabled);
+
+                Click(view, "add_ItemClick");
+                Assert.Equal("New Template", new XPCollection<Template>(new UnitOfWork()).Single().Name);
+                var grid = (GridView) Get(view, "view");
+                Assert.Equal(1, Rows(grid));
+                grid.FocusedRowHandle = 0;
+                Click(view, "delete_ItemClick");
+                Assert.Empty(new XPCollection<Template>(new UnitOfWork()));
+                Assert.Equal(0, Rows(grid));
+                view.Dispose();
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void CatalogFiltersByStatusAndEntersCourse()
+        {
+            var form = NewMainForm(out string file);
+            foreach (var status in new[] { CourseStatus.Released, CourseStatus.InDevelopment, CourseStatus.InDevelopment })
+            {
+                var course = new Course(XpoHelper.Instance) { ContentName = status.ToString() };
+                new CourseMember(XpoHelper.Instance) { Course = course, Status = status };
+            }
+            XpoHelper.Instance.CommitChanges();
+            var settings = typeof(MainForm).Assembly.GetType("DirectorApp.Properties.Settings");
+            var defaults = settings.GetProperty("Default", Any).GetValue(null);
+            settings.GetProperty("CatalogControlActiveFilterString").SetValue(defaults, string.Empty);
+            try
+            {
+                form.Show();
+                Application.DoEvents();
+                var panel = (Control) Get(form, "mainPanel");
+                var catalog = panel.Controls.OfType<CatalogControl>().Single();
+                var grid = (GridView) Get(catalog, "mainGridView");
+                Application.DoEvents();
+                Assert.Equal(1, Rows(grid));
+
+                var radio = new RadioGroup();
+                radio.EditValue = CourseStatus.InDevelopment;
+                Click(catalog, "courseStatusRepositoryItemRadioGroup_EditValueChanged", radio);
+                Assert.Equal(2, Rows(grid));
+                radio.EditValue = CourseStatus.All;
+                Click(catalog, "courseStatusRepositoryItemRadioGroup_EditValueChanged", radio);
+                Assert.Equal(3, Rows(grid));
+
+                Click(catalog, "enterCourseBarButtonItem_ItemClick");
+                Assert.Null(form.Course);
+
+                grid.FocusedRowHandle = 0;
+                Click(catalog, "enterCourseBarButtonItem_ItemClick");
+                Assert.NotNull(form.Course);
+                Assert.Equal(form.Course.ContentName, ((DevExpress.XtraBars.BarStaticItem) Get(form, "courseLabel")).Caption);
+                Assert.Same(MainForm.CourseManagerControl, panel.Controls[0]);
+            }
+            finally
+            {
+                form.Close();
+                form.Dispose();
+                File.Delete(file);
+            }
+        }
+    }
+}
