@@ -168,6 +168,19 @@ namespace DirectorApp.Controls
                 return;
             }
             PersistOrder(treeList.Nodes, parentType);
+            RefreshLabels(treeList.Nodes);
+        }
+
+        /// <summary>
+        /// Renumbers every label below the course after a move or delete changed the numbering.
+        /// </summary>
+        private void RefreshLabels(TreeListNodes nodes)
+        {
+            foreach (TreeListNode node in nodes)
+            {
+                worker.refreshNode(node);
+                RefreshLabels(node.Nodes);
+            }
         }
 
         private void PersistOrder(TreeListNodes nodes, string type)
@@ -235,6 +248,7 @@ namespace DirectorApp.Controls
             if (treeList.FocusedNode == null || FocusedType == TreeWorker.COURSE_TYPE) return;
             CloseEditor(false);
             worker.DeleteNode(treeList.FocusedNode);
+            RefreshLabels(treeList.Nodes);
             NodeFocused(treeList.FocusedNode);
         }
     }

@@ -1,9 +1,10 @@
 using System;
 using System.Reflection;
-using System.Windows.Forms;
+using CommonLib.ChannelMessages;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DirectorApp.Helper;
+using PersistenceModel.Content.Courses;
 using PersistenceModel.Management.MasterData;
 using Sfb.Persistence.Base;
 using Xunit;
@@ -36,8 +37,7 @@ namespace DirectorApp.Tests
             var form = (MainForm)Activator.CreateInstance(typeof(MainForm), true);
             try
             {
-                form.Show();
-                Application.DoEvents();
+                Click(form, "MainForm_Load");
                 var hud = Field<BarCheckItem>(form, "hud");
                 var server = Field<TextEdit>(form, "advancedConnectionServerTextEdit");
 
@@ -46,9 +46,15 @@ namespace DirectorApp.Tests
                 Assert.True(form.Connection.IsConnected);
                 Assert.Equal("vm.example", form.Connection.RemoteConnection.Server);
                 Assert.True(form.StageWindow.IsVisible);
-                Assert.Equal(1680, form.StageWindow.Stage.StageSize.Width);
+                Assert.Equal("420,262,840,525", form.StageWindow.Stage.Hud.GetCoordinates());
                 Assert.True(hud.Enabled);
                 Assert.True(Field<BarButtonItem>(form, "play").Enabled);
+
+                form.Course = new Course(XpoHelper.Instance);
+                XpoHelper.Instance.CommitChanges();
+                Click(form, "advancedConnectionResumeButton_Click");
+                Assert.Equal(SoftwareStatus.Continue, form.Connection.SentSoftwareRequests[0].SoftwareStatus);
+                Assert.Equal(form.Course.Oid, form.Connection.SentSoftwareRequests[0].CourseOid);
 
                 Click(form, "advancedConnectionDisconnectSimpleButton_Click");
                 Assert.False(form.Connection.IsConnected);
@@ -63,7 +69,6 @@ namespace DirectorApp.Tests
             }
             finally
             {
-                form.Hide();
                 form.Dispose();
             }
         }

@@ -1,8 +1,7 @@
 using System;
-using System.Collections.Specialized;
 using System.ComponentModel;
-using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
@@ -18,75 +17,100 @@ namespace DirectorApp.Tests
 {
     /// <summary>
     /// Runs EditStepControl's own upload task (EnqueUploadMediaItem) through the Upload Manager
-    /// against the file-transfer stand-in in a temporary folder.
+    /// against the file-transfer stand-in. Each run gets its own app domain, whose config names a
+    /// temporary media folder (the settings cannot be changed once read).
     /// </summary>
     public class UploadTests
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
 
-        private static UploadViewModel Upload(string mediaFolder, out StepMediaItem item, out string dataFile)
+        private static string[] Upload(string mediaFolder, bool blockTarget)
         {
-            TestData.NewDataFile();
-            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", Any).SetValue(ConfigurationManager.AppSettings, false);
-            ConfigurationManager.AppSettings["MediaFolder"] = mediaFolder;
-
-            item = new StepMediaItem(XpoHelper.Instance);
-            XpoHelper.Instance.CommitChanges();
-            dataFile = Path.GetTempFileName();
-            File.WriteAllBytes(dataFile, new byte[100000]);
-
-            // Only the parts EnqueUploadMediaItem uses: its log, its context and MainForm's Upload Manager.
-            var control = (EditStepControl) FormatterServices.GetUninitializedObject(typeof(EditStepControl));
-            var mainForm = (MainForm) FormatterServices.GetUninitializedObject(typeof(MainForm));
-            GC.SuppressFinalize(control);
-            GC.SuppressFinalize(mainForm);
-            typeof(EditStepControl).GetField("Log", Any).SetValue(control, Log.GetLog(typeof(EditStepControl)));
-            typeof(EditStepControl).GetField("syncContext", Any).SetValue(control, new SynchronizationContext());
-            mainForm.uploadToolControl = new UploadToolControl();
-            typeof(MainForm).GetField("instance", Any).SetValue(null, mainForm);
+            var config = Path.GetTempFileName();
+            File.WriteAllText(config, File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Replace(
+                "<configuration>", "<configuration><appSettings><add key=\"MediaFolder\" value=\"" + mediaFolder + "\" /></appSettings>"));
+            var domain = AppDomain.CreateDomain("upload", null, new AppDomainSetup
+            {
+                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
+                ConfigurationFile = config
+            });
             try
             {
-                typeof(EditStepControl).GetMethod("EnqueUploadMediaItem", Any).Invoke(control, new object[] {item, dataFile});
+                domain.SetData("blockTarget", blockTarget);
+                domain.DoCallBack(UploadInDomain);
+                return (string[]) domain.GetData("result");
             }
             finally
             {
-                typeof(MainForm).GetField("instance", Any).SetValue(null, null);
+                AppDomain.Unload(domain);
+                File.Delete(config);
             }
+        }
 
-            var upload = ((BindingList<UploadViewModel>) typeof(UploadToolControl).GetField("uploads", Any).GetValue(mainForm.uploadToolControl))[0];
-            for (var i = 0; i < 200 && (upload.Status == UploadStatus.Waiting || upload.Status == UploadStatus.Uploading); i++)
+        private static void UploadInDomain()
+        {
+            var dataFile = TestData.NewDataFile();
+            var item = new StepMediaItem(XpoHelper.Instance);
+            XpoHelper.Instance.CommitChanges();
+            var source = Path.GetTempFileName();
+            File.WriteAllBytes(source, Enumerable.Range(0, 100000).Select(i => (byte) i).ToArray());
+            using (var service = CommonLib.Services.ServiceHelper.FileTransferService())
             {
-                Thread.Sleep(50);
+                // A folder where the media file should go makes the service fail.
+                var target = Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, System.Configuration.ConfigurationManager.AppSettings["MediaFolder"]), item.Oid.ToString());
+                if ((bool) AppDomain.CurrentDomain.GetData("blockTarget"))
+                {
+                    Directory.CreateDirectory(target);
+                }
+
+                // Only what EnqueUploadMediaItem uses: its log, its context and MainForm's Upload Manager.
+                var control = (EditStepControl) FormatterServices.GetUninitializedObject(typeof(EditStepControl));
+                var mainForm = (MainForm) FormatterServices.GetUninitializedObject(typeof(MainForm));
+                GC.SuppressFinalize(control);
+                GC.SuppressFinalize(mainForm);
+                typeof(EditStepControl).GetField("Log", Any).SetValue(control, Log.GetLog(typeof(EditStepControl)));
+                typeof(EditStepControl).GetField("syncContext", Any).SetValue(control, new SynchronizationContext());
+                mainForm.uploadToolControl = new UploadToolControl();
+                typeof(MainForm).GetField("instance", Any).SetValue(null, mainForm);
+                typeof(EditStepControl).GetMethod("EnqueUploadMediaItem", Any).Invoke(control, new object[] {item, source});
+
+                var upload = ((BindingList<UploadViewModel>) typeof(UploadToolControl).GetField("uploads", Any).GetValue(mainForm.uploadToolControl))[0];
+                for (var i = 0; i < 200 && (upload.Status == UploadStatus.Waiting || upload.Status == UploadStatus.Uploading); i++)
+                {
+                    Thread.Sleep(50);
+                }
+                AppDomain.CurrentDomain.SetData("result", new[]
+                {
+                    upload.Status.ToString(), upload.Progress.ToString(), upload.StatusMessage, item.OriginFileName,
+                    File.Exists(target) && File.ReadAllBytes(target).SequenceEqual(File.ReadAllBytes(source)) ? "stored" : "missing",
+                    Path.GetFileName(source)
+                });
             }
-            return upload;
+            File.Delete(source);
+            File.Delete(dataFile);
         }
 
         [Fact]
         public void UploadCompletesIntoTheServiceFolder()
         {
             var folder = Path.Combine(Path.GetTempPath(), "director-media-" + Guid.NewGuid().ToString("N"));
-            var upload = Upload(folder, out var item, out var dataFile);
-
-            Assert.Equal(UploadStatus.Complete, upload.Status);
-            Assert.Equal(100, upload.Progress);
-            Assert.Equal(File.ReadAllBytes(dataFile), File.ReadAllBytes(Path.Combine(folder, item.Oid.ToString())));
-            Assert.Equal(Path.GetFileName(dataFile), item.OriginFileName);
+            var result = Upload(folder, false);
             Directory.Delete(folder, true);
-            File.Delete(dataFile);
+
+            Assert.Equal(new[] {"Complete", "100", null, result[5], "stored"}, result.Take(5));
         }
 
         [Fact]
         public void FailedUploadResetsTheFileData()
         {
-            // A file where the folder should be makes the service fail.
-            var notAFolder = Path.GetTempFileName();
-            var upload = Upload(notAFolder, out var item, out var dataFile);
+            var folder = Path.Combine(Path.GetTempPath(), "director-media-" + Guid.NewGuid().ToString("N"));
+            var result = Upload(folder, true);
+            Directory.Delete(folder, true);
 
-            Assert.Equal(UploadStatus.Error, upload.Status);
-            Assert.Contains("File Upload failed", upload.StatusMessage);
-            Assert.True(string.IsNullOrEmpty(item.OriginFileName));
-            File.Delete(notAFolder);
-            File.Delete(dataFile);
+            Assert.Equal("Error", result[0]);
+            Assert.StartsWith("File Upload failed", result[2]);
+            Assert.True(string.IsNullOrEmpty(result[3]));
+            Assert.Equal("missing", result[4]);
         }
     }
 }

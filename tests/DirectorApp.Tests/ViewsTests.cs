@@ -172,6 +172,7 @@ namespace DirectorApp.Tests
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
+                System.IO.File.AppendAllText("/tmp/views/dbg.txt", string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().FullName)) + "\n");
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
                 {
                     var all = dialog.Controls.Cast<Control>().SelectMany(Flatten).ToList();

@@ -94,7 +94,7 @@ namespace CommonFormsLib.Controls
         private ButtonBase AddButton(ButtonBase button, string text)
         {
             button.Text = text;
-            button.AutoSize = true;
+            button.Size = new Size(70, 24);
             button.Margin = new Padding(1);
             buttons.Controls.Add(button);
             return button;

@@ -133,6 +133,12 @@ namespace DevExpress.XtraBars
             }
         }
 
+        /// <summary>Width a link control needs for its text.</summary>
+        internal static int LinkWidth(Control link)
+        {
+            return link is ButtonBase ? TextRenderer.MeasureText(link.Text ?? string.Empty, link.Font).Width + 16 : link.PreferredSize.Width;
+        }
+
         protected static Button MakeButton(bool large)
         {
             var button = new Button { FlatStyle = FlatStyle.Flat, Margin = Padding.Empty, TextAlign = large ? ContentAlignment.BottomCenter : ContentAlignment.MiddleLeft };
@@ -196,18 +202,19 @@ namespace DevExpress.XtraBars
 
         protected override Control CreateLinkControl(bool large)
         {
-            var box = new CheckBox { Appearance = Appearance.Button, FlatStyle = FlatStyle.Flat, Margin = Padding.Empty, TextAlign = large ? ContentAlignment.BottomCenter : ContentAlignment.MiddleLeft };
-            box.FlatAppearance.BorderColor = SystemColors.ControlLight;
-            box.FlatAppearance.CheckedBackColor = SystemColors.ControlDark;
-            box.CheckedChanged += (s, e) => Checked = box.Checked;
-            box.Click += (s, e) => OnItemClick();
-            return box;
+            Button button = MakeButton(large);
+            button.Click += (s, e) =>
+            {
+                Checked = !Checked;
+                OnItemClick();
+            };
+            return button;
         }
 
         protected override void UpdateLink(Control link)
         {
             base.UpdateLink(link);
-            ((CheckBox)link).Checked = isChecked;
+            link.BackColor = isChecked ? SystemColors.ControlDark : SystemColors.Control;
         }
     }
 
@@ -269,6 +276,7 @@ namespace DevExpress.XtraBars
                 BaseEdit editor = Edit.CreateBoundEditor();
                 editor.Margin = Padding.Empty;
                 editor.Size = new Size(Width, editor is RadioGroup ? 24 : 20);
+                editor.Width = Math.Max(Width, editor.GetPreferredSize(Size.Empty).Width);
                 editor.EditValue = editValue;
                 editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
                 panel.Controls.Add(editor);
@@ -301,7 +309,7 @@ namespace DevExpress.XtraBars
             {
                 if (!link.Visible)
                     continue;
-                Size size = link is ButtonBase ? new Size(link.PreferredSize.Width + 8, 22) : link.PreferredSize;
+                Size size = link is ButtonBase ? new Size(BarItem.LinkWidth(link), 24) : link.PreferredSize;
                 int top = Math.Max(0, (ClientSize.Height - size.Height) / 2);
                 if (((BarItem)link.Tag).Alignment == BarItemLinkAlignment.Right)
                 {

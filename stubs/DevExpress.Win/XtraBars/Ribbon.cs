@@ -69,7 +69,7 @@ namespace DevExpress.XtraBars.Ribbon
     /// </summary>
     public class RibbonControl : Control, ISupportInitialize
     {
-        private const int RibbonHeight = 122;
+        private const int RibbonHeight = 128;
         private readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
         private readonly Dictionary<RibbonPage, TabPage> tabPages = new Dictionary<RibbonPage, TabPage>();
         private LinkStrip header;
@@ -157,8 +157,13 @@ namespace DevExpress.XtraBars.Ribbon
             protected override void OnLayout(LayoutEventArgs levent)
             {
                 base.OnLayout(levent);
+                // Groups from the right show their large items small while the page is too narrow.
+                var groups = Controls.Cast<GroupView>().ToList();
+                groups.ForEach(g => g.Compact = false);
+                for (int i = groups.Count - 1; i >= 0 && groups.Sum(g => g.GetPreferredSize(Size.Empty).Width + 2) > ClientSize.Width; i--)
+                    groups[i].Compact = true;
                 int x = 0;
-                foreach (Control group in Controls)
+                foreach (Control group in groups)
                 {
                     Size size = group.GetPreferredSize(Size.Empty);
                     group.SetBounds(x, 0, size.Width, size.Height);
@@ -170,8 +175,10 @@ namespace DevExpress.XtraBars.Ribbon
         /// <summary>One ribbon group: its links in columns over its caption, a line on its right.</summary>
         private class GroupView : Panel
         {
-            private const int ItemsHeight = 66;
+            private const int ItemsHeight = 72;
             private readonly Label caption;
+
+            public bool Compact { get; set; }
 
             public GroupView(RibbonPageGroup group)
             {
@@ -199,6 +206,12 @@ namespace DevExpress.XtraBars.Ribbon
                 e.Graphics.DrawLine(SystemPens.ControlDark, Width - 1, 2, Width - 1, Height - 3);
             }
 
+            private static void Align(Control link, ContentAlignment alignment)
+            {
+                if (link is ButtonBase button && button.TextAlign != alignment)
+                    button.TextAlign = alignment;
+            }
+
             /// <summary>Places the links (when apply) and answers the width they take.</summary>
             private int Arrange(bool apply)
             {
@@ -207,8 +220,8 @@ namespace DevExpress.XtraBars.Ribbon
                 {
                     if (link == caption || ((BarItem)link.Tag).Visibility == BarItemVisibility.Never)
                         continue;
-                    bool large = (((BarItem)link.Tag).RibbonStyle & RibbonItemStyles.Large) != 0;
-                    int width = link.PreferredSize.Width + 8;
+                    bool large = !Compact && (((BarItem)link.Tag).RibbonStyle & RibbonItemStyles.Large) != 0;
+                    int width = BarItem.LinkWidth(link);
                     if (large || row == 3)
                     {
                         x += columnWidth;
@@ -217,14 +230,20 @@ namespace DevExpress.XtraBars.Ribbon
                     }
                     if (large)
                     {
-                        width = Math.Max(width, 52);
+                        width = Math.Max(width, 44);
                         if (apply)
+                        {
                             link.SetBounds(x, 2, width, ItemsHeight);
+                            Align(link, ContentAlignment.BottomCenter);
+                        }
                         x += width + 2;
                         continue;
                     }
                     if (apply)
-                        link.SetBounds(x, 2 + row * 22, width, 21);
+                    {
+                        link.SetBounds(x, 2 + row * 24, width, 24);
+                        Align(link, ContentAlignment.MiddleLeft);
+                    }
                     columnWidth = Math.Max(columnWidth, width + 2);
                     row++;
                 }

@@ -202,11 +202,13 @@ namespace DevExpress.XtraEditors
             if (popup == null || popup.IsDisposed)
             {
                 popup = new ToolStripDropDown { Padding = Padding.Empty, AutoSize = false };
+                content.Parent?.Controls.Remove(content);
                 content.Visible = true;
                 popup.Items.Add(new ToolStripControlHost(content) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty, Size = content.Size });
                 popup.Size = new Size(content.Width + 2, content.Height + 2);
             }
             popup.Show(owner, new Point(0, owner.Height));
+            Console.WriteLine("DBG popup content parent=" + content.Parent + " vis=" + content.Visible + " handle=" + content.IsHandleCreated + " size=" + content.Size + " children=" + content.Controls.Count + " disposed=" + content.IsDisposed + " host=" + popup.Items[0].Bounds);
             return popup;
         }
     }

@@ -260,7 +260,8 @@ namespace DevExpress.XtraEditors
             buttonPanel.Controls.Clear();
             foreach (EditorButton button in Properties.Buttons.Where(b => b.Visible))
             {
-                var b = new Button { Text = button.DisplayText, Enabled = button.Enabled, Margin = Padding.Empty, Height = 20, FlatStyle = FlatStyle.System };
+                // A label drawn as a button: WinForms buttons under Mono drop their text below ~23 pixels.
+                var b = new Label { Text = button.DisplayText, Enabled = button.Enabled, Margin = Padding.Empty, Height = 20, BorderStyle = BorderStyle.FixedSingle, TextAlign = ContentAlignment.MiddleCenter, BackColor = SystemColors.ControlLight };
                 b.Width = TextRenderer.MeasureText(b.Text, b.Font).Width + 12;
                 var pressed = button;
                 b.Click += (s, e) => OnButtonClick(pressed);
@@ -654,6 +655,11 @@ namespace DevExpress.XtraEditors
                 };
                 panel.Controls.Add(radio);
             }
+        }
+
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            return new Size(panel.Controls.Cast<Control>().Sum(c => c.PreferredSize.Width + c.Margin.Horizontal), Height);
         }
 
         protected override void ShowValue()

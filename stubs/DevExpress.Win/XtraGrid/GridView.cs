@@ -212,8 +212,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
             var table = grid.Table;
             var visible = Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex < 0 ? int.MaxValue : c.VisibleIndex).ToList();
-            string key2 = string.Join("|", visible.Select(c => c.FieldName + ":" + c.GetCaption()));
-            if (key2 != shownKey)
+            string layout = string.Join("|", visible.Select(c => c.FieldName + ":" + c.GetCaption()));
+            if (layout != shownKey)
             {
                 table.RowCount = 0;
                 table.Columns.Clear();
@@ -229,7 +229,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     table.Columns.Add(dc);
                     shown.Add(c);
                 }
-                shownKey = key2;
+                shownKey = layout;
             }
             table.MultiSelect = OptionsSelection.MultiSelect;
             table.RowCount = table.ColumnCount == 0 ? 0 : rows.Count;
