@@ -85,15 +85,18 @@ namespace DirectorApp.Controls
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            MainForm.Instance.addModule.ItemClick -= addModule_ItemClick;
-            MainForm.Instance.addUnit.ItemClick -= addUnit_ItemClick;
-            MainForm.Instance.addTopic.ItemClick -= addTopic_ItemClick;
-            MainForm.Instance.addTest.ItemClick -= addTest_ItemClick;
-            MainForm.Instance.addInstruction.ItemClick -= addInstruction_ItemClick;
-            MainForm.Instance.addExercise.ItemClick -= addExercise_ItemClick;
-            MainForm.Instance.addAction.ItemClick -= addAction_ItemClick;
-            MainForm.Instance.delete1.ItemClick -= delete_ItemClick;
-            CloseEditor(false);
+            if (disposing)
+            {
+                MainForm.Instance.addModule.ItemClick -= addModule_ItemClick;
+                MainForm.Instance.addUnit.ItemClick -= addUnit_ItemClick;
+                MainForm.Instance.addTopic.ItemClick -= addTopic_ItemClick;
+                MainForm.Instance.addTest.ItemClick -= addTest_ItemClick;
+                MainForm.Instance.addInstruction.ItemClick -= addInstruction_ItemClick;
+                MainForm.Instance.addExercise.ItemClick -= addExercise_ItemClick;
+                MainForm.Instance.addAction.ItemClick -= addAction_ItemClick;
+                MainForm.Instance.delete1.ItemClick -= delete_ItemClick;
+                CloseEditor(false);
+            }
             base.Dispose(disposing);
         }
 

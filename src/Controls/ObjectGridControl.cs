@@ -51,7 +51,7 @@ namespace DirectorApp.Controls
 
         protected override void Dispose(bool disposing)
         {
-            if (add != null)
+            if (disposing && add != null)
             {
                 add.ItemClick -= add_ItemClick;
                 save.ItemClick -= save_ItemClick;

@@ -40,9 +40,12 @@ namespace DirectorApp.Controls
 
         protected override void Dispose(bool disposing)
         {
-            MainForm.Instance.add2.ItemClick -= add_ItemClick;
-            MainForm.Instance.save2.ItemClick -= save_ItemClick;
-            MainForm.Instance.delete2.ItemClick -= delete_ItemClick;
+            if (disposing)
+            {
+                MainForm.Instance.add2.ItemClick -= add_ItemClick;
+                MainForm.Instance.save2.ItemClick -= save_ItemClick;
+                MainForm.Instance.delete2.ItemClick -= delete_ItemClick;
+            }
             base.Dispose(disposing);
         }
 

@@ -66,6 +66,15 @@ namespace DirectorApp.Tests
             return count;
         }
 
+        private static void Pump()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
         private static string Label(TreeListNode node)
         {
             return (string) node.GetValue("colName");
@@ -86,7 +95,8 @@ namespace DirectorApp.Tests
             Click(manager, "addModule_ItemClick");
             TreeListNode module = course.Nodes[0];
             Assert.Equal("1 - New Module", Label(module));
-            Assert.False(form.addModule.Enabled && form.addUnit.Enabled);
+            Assert.True(form.addModule.Enabled);
+            Assert.False(form.addUnit.Enabled || form.delete1.Enabled);
 
             tree.FocusedNode = module;
             Assert.True(form.addUnit.Enabled);
@@ -172,13 +182,19 @@ namespace DirectorApp.Tests
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                System.IO.File.AppendAllText("/tmp/views/dbg.txt", string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().FullName)) + "\n");
                 foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
                 {
-                    var all = dialog.Controls.Cast<Control>().SelectMany(Flatten).ToList();
-                    all.OfType<ComboBox>().Last().Text = csv;
-                    all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
                     timer.Stop();
+                    try
+                    {
+                        var all = dialog.Controls.Cast<Control>().SelectMany(Flatten).ToList();
+                        all.Where(c => c.GetType() == typeof(ComboBox)).Last().Text = csv;
+                        all.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                    }
+                    catch (Exception)
+                    {
+                        dialog.DialogResult = DialogResult.Cancel;
+                    }
                 }
             };
             timer.Start();
@@ -220,9 +236,10 @@ namespace DirectorApp.Tests
         public void CatalogFiltersByStatusAndEntersCourse()
         {
             var form = NewMainForm(out string file);
+            var product = new SoftwareProduct(XpoHelper.Instance) { Title = "P", Publisher = new Publisher(XpoHelper.Instance) { Name = "Pub" } };
             foreach (var status in new[] { CourseStatus.Released, CourseStatus.InDevelopment, CourseStatus.InDevelopment })
             {
-                var course = new Course(XpoHelper.Instance) { ContentName = status.ToString() };
+                var course = new Course(XpoHelper.Instance) { ContentName = status.ToString(), SoftwareProduct = product };
                 new CourseMember(XpoHelper.Instance) { Course = course, Status = status };
             }
             XpoHelper.Instance.CommitChanges();
@@ -236,7 +253,7 @@ namespace DirectorApp.Tests
                 var panel = (Control) Get(form, "mainPanel");
                 var catalog = panel.Controls.OfType<CatalogControl>().Single();
                 var grid = (GridView) Get(catalog, "mainGridView");
-                Application.DoEvents();
+                Pump();
                 Assert.Equal(1, Rows(grid));
 
                 var radio = new RadioGroup();

@@ -46,10 +46,7 @@ namespace DevExpress.Utils
     {
         public KeyShortcut(Keys key)
         {
-            Key = key;
         }
-
-        public Keys Key { get; }
     }
 
     /// <summary>Designer resource type of an image collection's stream; the resources leave it out (null).</summary>
@@ -69,15 +66,6 @@ namespace DevExpress.Utils
 
     public class ImageCollection : Component, ISupportInitialize
     {
-        public ImageCollection()
-        {
-        }
-
-        public ImageCollection(IContainer container)
-        {
-            container?.Add(this);
-        }
-
         public Size ImageSize { get; set; } = new Size(16, 16);
         public ImageCollectionStreamer ImageStream { get; set; }
         public ImageCollectionImages Images { get; } = new ImageCollectionImages();
@@ -137,11 +125,8 @@ namespace DevExpress.LookAndFeel
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
 
-        public string SkinName { get; private set; }
-
         public void SetSkinStyle(string skinName)
         {
-            SkinName = skinName;
         }
     }
 }

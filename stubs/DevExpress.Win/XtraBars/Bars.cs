@@ -413,7 +413,6 @@ namespace DevExpress.XtraBars
         }
 
         public RibbonControl Ribbon { get; set; }
-        public BarManager Manager { get; set; }
 
         internal void ShowPopup(Control owner)
         {

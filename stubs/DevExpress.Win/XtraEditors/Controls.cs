@@ -178,11 +178,6 @@ namespace DevExpress.XtraEditors
             return MessageBox.Show(text);
         }
 
-        public static DialogResult Show(string text, string caption)
-        {
-            return MessageBox.Show(text, caption);
-        }
-
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
         {
             return MessageBox.Show(text, caption, buttons);
@@ -208,7 +203,8 @@ namespace DevExpress.XtraEditors
                 popup.Size = new Size(content.Width + 2, content.Height + 2);
             }
             popup.Show(owner, new Point(0, owner.Height));
-            Console.WriteLine("DBG popup content parent=" + content.Parent + " vis=" + content.Visible + " handle=" + content.IsHandleCreated + " size=" + content.Size + " children=" + content.Controls.Count + " disposed=" + content.IsDisposed + " host=" + popup.Items[0].Bounds);
+            // The host keeps the control where its designer put it; it belongs at the popup's corner.
+            content.Location = new Point(1, 1);
             return popup;
         }
     }

@@ -46,16 +46,12 @@ namespace DevExpress.XtraEditors.Controls
             Caption = caption;
             Enabled = enabled;
             Visible = visible;
-            ToolTip = toolTip;
-            Tag = tag;
         }
 
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; }
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
-        public string ToolTip { get; set; }
-        public object Tag { get; set; }
 
         /// <summary>Text of the button on screen: the caption, else a sign for its kind.</summary>
         internal string DisplayText
@@ -124,10 +120,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class RadioGroupItem
     {
-        public RadioGroupItem()
-        {
-        }
-
         public RadioGroupItem(object value, string description)
         {
             Value = value;
@@ -148,14 +140,10 @@ namespace DevExpress.XtraEditors.Controls
         {
             FieldName = fieldName;
             Caption = caption;
-            Width = width;
-            Visible = visible;
         }
 
         public string FieldName { get; set; }
         public string Caption { get; set; }
-        public int Width { get; set; }
-        public bool Visible { get; set; }
     }
 
     public class LookUpColumnInfoCollection : NotifyingCollection<LookUpColumnInfo>
