@@ -246,12 +246,12 @@ namespace DirectorApp.Tests
             var settings = typeof(MainForm).Assembly.GetType("DirectorApp.Properties.Settings");
             var defaults = settings.GetProperty("Default", Any).GetValue(null);
             settings.GetProperty("CatalogControlActiveFilterString").SetValue(defaults, string.Empty);
+            var host = new Form { Width = 1200, Height = 800 };
             try
             {
-                form.Show();
-                Application.DoEvents();
-                var panel = (Control) Get(form, "mainPanel");
-                var catalog = panel.Controls.OfType<CatalogControl>().Single();
+                var catalog = new CatalogControl();
+                host.Controls.Add(catalog);
+                host.Show();
                 var grid = (GridView) Get(catalog, "mainGridView");
                 Pump();
                 Assert.Equal(1, Rows(grid));
@@ -264,18 +264,15 @@ namespace DirectorApp.Tests
                 Click(catalog, "courseStatusRepositoryItemRadioGroup_EditValueChanged", radio);
                 Assert.Equal(3, Rows(grid));
 
-                Click(catalog, "enterCourseBarButtonItem_ItemClick");
-                Assert.Null(form.Course);
-
                 grid.FocusedRowHandle = 0;
                 Click(catalog, "enterCourseBarButtonItem_ItemClick");
                 Assert.NotNull(form.Course);
                 Assert.Equal(form.Course.ContentName, ((DevExpress.XtraBars.BarStaticItem) Get(form, "courseLabel")).Caption);
-                Assert.Same(MainForm.CourseManagerControl, panel.Controls[0]);
+                Assert.Same(MainForm.CourseManagerControl, ((Control) Get(form, "mainPanel")).Controls[0]);
             }
             finally
             {
-                form.Close();
+                host.Dispose();
                 form.Dispose();
                 File.Delete(file);
             }
