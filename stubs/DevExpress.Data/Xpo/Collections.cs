@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.Data.Async.Helpers;
 using DevExpress.Data.Filtering;
 using DevExpress.Data.Filtering.Helpers;
@@ -346,9 +347,11 @@ namespace DevExpress.Xpo
         }
     }
 
-    public class XPServerCollectionSource : Component, IListSource, ISupportInitialize
+    public class XPServerCollectionSource : Component, IListSource, ISupportInitialize, ICurrencyManagerProvider
     {
         private readonly XPCollection list = new XPCollection();
+        private readonly Dictionary<string, CurrencyManager> related = new Dictionary<string, CurrencyManager>();
+        private CurrencyManager manager;
 
         public XPServerCollectionSource() { }
 
@@ -369,6 +372,59 @@ namespace DevExpress.Xpo
         public IList GetList() => list;
         public void BeginInit() { }
         public void EndInit() { }
+
+        /// <summary>The manager of the rows that WinForms bindings to this source use.</summary>
+        public CurrencyManager CurrencyManager => manager ?? (manager = (CurrencyManager) new BindingContext()[list]);
+
+        /// <summary>
+        /// A binding path such as "SoftwareProduct.Publisher" gets a list holding the value at that path for the current
+        /// row (empty when there is none), so bindings below it work on an empty source and on null values.
+        /// </summary>
+        public CurrencyManager GetRelatedCurrencyManager(string dataMember)
+        {
+            if (string.IsNullOrEmpty(dataMember))
+                return CurrencyManager;
+            CurrencyManager result;
+            if (!related.TryGetValue(dataMember, out result))
+                related[dataMember] = result = (CurrencyManager) new BindingContext()[new PathList(this, dataMember.Split('.'))];
+            return result;
+        }
+
+        private class PathList : BindingList<object>, ITypedList
+        {
+            private readonly XPServerCollectionSource source;
+            private readonly List<PropertyDescriptor> path = new List<PropertyDescriptor>();
+
+            public PathList(XPServerCollectionSource source, string[] names)
+            {
+                this.source = source;
+                var properties = ((ITypedList) source.list).GetItemProperties(null);
+                foreach (var name in names)
+                {
+                    path.Add(properties.Find(name, true));
+                    properties = TypeDescriptor.GetProperties(path[path.Count - 1].PropertyType);
+                }
+                source.CurrencyManager.CurrentChanged += (s, e) => Fill();
+                source.list.ListChanged += (s, e) => Fill();
+                Fill();
+            }
+
+            private void Fill()
+            {
+                var manager = source.CurrencyManager;
+                object value = manager.Position >= 0 && manager.Position < source.list.Count ? source.list[manager.Position] : null;
+                foreach (var property in path)
+                    value = value == null ? null : property.GetValue(value);
+                Clear();
+                if (value != null)
+                    Add(value);
+            }
+
+            public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors) =>
+                TypeDescriptor.GetProperties(path[path.Count - 1].PropertyType);
+
+            public string GetListName(PropertyDescriptor[] listAccessors) => "";
+        }
     }
 
     /// <summary>Rows are proxies of the objects, loaded through a session got from ResolveSession and given back by DismissSession.</summary>

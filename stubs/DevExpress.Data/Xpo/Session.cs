@@ -299,15 +299,16 @@ namespace DevExpress.Xpo
             {
                 var records = new List<Record>();
                 var next = new Dictionary<Type, int>();
+                // Every new object gets its Oid before any is written, so references between them are stored.
+                foreach (var obj in saving.Where(o => newObjects.Contains(o) && o.ClassInfo.GetKey(o) <= 0))
+                {
+                    int oid;
+                    next[obj.GetType()] = oid = next.TryGetValue(obj.GetType(), out oid) ? oid + 1 : Store.NextOid(obj.GetType());
+                    obj.ClassInfo.Key.SetValue(obj, oid);
+                }
                 foreach (var obj in saving)
                 {
                     var info = obj.ClassInfo;
-                    if (newObjects.Contains(obj) && info.GetKey(obj) <= 0)
-                    {
-                        int oid;
-                        next[obj.GetType()] = oid = next.TryGetValue(obj.GetType(), out oid) ? oid + 1 : Store.NextOid(obj.GetType());
-                        info.Key.SetValue(obj, oid);
-                    }
                     var record = new Record {Type = obj.GetType().FullName, Oid = info.GetKey(obj)};
                     foreach (var m in info.Members)
                     {

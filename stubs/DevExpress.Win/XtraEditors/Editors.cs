@@ -29,6 +29,12 @@ namespace DevExpress.XtraEditors
         public BaseEdit()
         {
             Size = new Size(100, 20);
+            // An empty editor writes null back, not DBNull (which Mono cannot convert to e.g. an Image).
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (e.Element is Binding binding)
+                    binding.DataSourceNullValue = null;
+            };
         }
 
         public RepositoryItem Properties => properties ?? SetProperties(CreateProperties());
