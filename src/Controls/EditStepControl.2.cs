@@ -47,7 +47,7 @@ namespace DirectorApp.Controls
             videoListXpServerCollectionSource.FixedFilterCriteria = 
                 new BinaryOperator(
                     "StepMember",
-                    stepMember.Oid
+                    stepMember
                     );
             
 

@@ -246,9 +246,9 @@ namespace DirectorApp.Controls
             // Each edit through the step binding marks the control as unsaved. The handler is
             // attached before the step is loaded, so loading also sets the flag, and
             // InitStepContent clears it at the end.
-            stepBindingCourse.CurrentItemChanged += (sender, e) => isDirty = true;
+            stepBindingCourse.ListChanged += (sender, e) => isDirty = true;
 
-            stepMemberBindingSourse.CurrentItemChanged += (sender, e) => isDirty = true;
+            stepMemberBindingSourse.ListChanged += (sender, e) => isDirty = true;
 
             // All three sources get their session from the control's unit of work. This keeps the
             // objects they load in the same XPO session as Step, because XPO does not allow

@@ -40,10 +40,9 @@ namespace DevExpress.Xpo
     }
 
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Class)]
-    public sealed class DisplayNameAttribute : Attribute
+    public sealed class DisplayNameAttribute : System.ComponentModel.DisplayNameAttribute
     {
-        public DisplayNameAttribute(string displayName) { DisplayName = displayName; }
-        public string DisplayName { get; }
+        public DisplayNameAttribute(string displayName) : base(displayName) { }
     }
 
     /// <summary>A persistent property: a plain value or a reference (with its association name, if any).</summary>
