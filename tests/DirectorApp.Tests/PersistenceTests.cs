@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using DevExpress.Xpo;
-using DevExpress.Xpo.DB;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DirectorApp.Helper;
@@ -36,12 +35,6 @@ namespace DirectorApp.Tests
             tree.FocusedNode = tree.Nodes[0];
         }
 
-        /// <summary>A new unit of work on a data layer that reads the data file again.</summary>
-        private UnitOfWork Reloaded()
-        {
-            return new UnitOfWork(XpoDefault.GetDataLayer("Data Source=" + file, AutoCreateOption.DatabaseAndSchema));
-        }
-
         private static string[] Labels(TreeListNode node)
         {
             return node.Nodes.Select(n => (string) n.GetValue(TreeWorker.COLUMN_NAME_NAME)).ToArray();
@@ -49,7 +42,7 @@ namespace DirectorApp.Tests
 
         private string[] StoredModules()
         {
-            return Reloaded().GetObjectByKey<Course>(course.Oid).Modules.OrderBy(m => m.Order)
+            return TestData.Reload(file).GetObjectByKey<Course>(course.Oid).Modules.OrderBy(m => m.Order)
                 .Select(m => m.Order + " " + m.ContentName).ToArray();
         }
 
@@ -83,7 +76,7 @@ namespace DirectorApp.Tests
             Assert.Equal(new[] {"1 - New Module", "2 - New Module"}, Labels(tree.Nodes[0]));
             Assert.Equal(new[] {"2.1 - New Unit"}, Labels(tree.Nodes[0].Nodes[1]));
             Assert.Equal(new[] {"0 New Module", "1 New Module"}, StoredModules());
-            var unit = Reloaded().GetObjectByKey<Unit>(tree.Nodes[0].Nodes[1].Nodes[0].GetValue(TreeWorker.COLUMN_NAME_OID));
+            var unit = TestData.Reload(file).GetObjectByKey<Unit>(tree.Nodes[0].Nodes[1].Nodes[0].GetValue(TreeWorker.COLUMN_NAME_OID));
             Assert.Equal("New Unit", unit.ContentName);
             Assert.Equal(tree.Nodes[0].Nodes[1].GetValue(TreeWorker.COLUMN_NAME_OID), unit.Module.Oid);
             Assert.Equal(course.Oid, unit.Module.Course.Oid);
@@ -100,7 +93,7 @@ namespace DirectorApp.Tests
 
             Assert.Equal(new[] {"1 - A", "2 - C"}, Labels(tree.Nodes[0]));
             Assert.Equal(new[] {"0 A", "1 C"}, StoredModules());
-            Assert.Empty(new XPCollection<Unit>(Reloaded()));
+            Assert.Empty(new XPCollection<Unit>(TestData.Reload(file)));
         }
 
         [Fact]

@@ -1,12 +1,8 @@
-using System;
-using System.Reflection;
 using CommonLib.ChannelMessages;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DirectorApp.Helper;
 using PersistenceModel.Content.Courses;
-using PersistenceModel.Management.MasterData;
-using Sfb.Persistence.Base;
 using Xunit;
 
 namespace DirectorApp.Tests
@@ -16,53 +12,38 @@ namespace DirectorApp.Tests
     /// </summary>
     public class RemoteTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        private static T Field<T>(MainForm form, string name)
-        {
-            return (T)typeof(MainForm).GetField(name, Any).GetValue(form);
-        }
-
-        private static void Click(MainForm form, string handler)
-        {
-            typeof(MainForm).GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
         [Fact]
         public void ConnectShowsStageAndEnablesButtonsDisconnectAndEmptyServerReset()
         {
-            TestData.NewDataFile();
-            BasePersistentObject.CurrentUser = new Customer(XpoHelper.Instance) { UserName = "t", Author = new Author(XpoHelper.Instance) { IsAdmin = true } };
-            XpoHelper.Instance.CommitChanges();
-            var form = (MainForm)Activator.CreateInstance(typeof(MainForm), true);
+            var form = TestData.NewMainForm(out var file);
             try
             {
-                Click(form, "MainForm_Load");
-                var hud = Field<BarCheckItem>(form, "hud");
-                var server = Field<TextEdit>(form, "advancedConnectionServerTextEdit");
+                TestData.Call(form, "MainForm_Load");
+                var hud = TestData.Get<BarCheckItem>(form, "hud");
+                var server = TestData.Get<TextEdit>(form, "advancedConnectionServerTextEdit");
 
                 server.Text = "vm.example";
-                Click(form, "advancedConnectionConnectButton_Click");
+                TestData.Call(form, "advancedConnectionConnectButton_Click");
                 Assert.True(form.Connection.IsConnected);
                 Assert.Equal("vm.example", form.Connection.RemoteConnection.Server);
                 Assert.True(form.StageWindow.IsVisible);
                 Assert.Equal("420,262,840,525", form.StageWindow.Stage.Hud.GetCoordinates());
                 Assert.True(hud.Enabled);
-                Assert.True(Field<BarButtonItem>(form, "play").Enabled);
+                Assert.True(TestData.Get<BarButtonItem>(form, "play").Enabled);
 
                 form.Course = new Course(XpoHelper.Instance);
                 XpoHelper.Instance.CommitChanges();
-                Click(form, "advancedConnectionResumeButton_Click");
+                TestData.Call(form, "advancedConnectionResumeButton_Click");
                 Assert.Equal(SoftwareStatus.Continue, form.Connection.SentSoftwareRequests[0].SoftwareStatus);
                 Assert.Equal(form.Course.Oid, form.Connection.SentSoftwareRequests[0].CourseOid);
 
-                Click(form, "advancedConnectionDisconnectSimpleButton_Click");
+                TestData.Call(form, "advancedConnectionDisconnectSimpleButton_Click");
                 Assert.False(form.Connection.IsConnected);
                 Assert.False(form.StageWindow.IsVisible);
                 Assert.False(hud.Enabled);
 
                 server.Text = "";
-                Click(form, "advancedConnectionConnectButton_Click");
+                TestData.Call(form, "advancedConnectionConnectButton_Click");
                 Assert.False(form.Connection.IsConnected);
                 Assert.False(form.StageWindow.IsVisible);
                 Assert.False(hud.Enabled);
@@ -70,6 +51,7 @@ namespace DirectorApp.Tests
             finally
             {
                 form.Dispose();
+                System.IO.File.Delete(file);
             }
         }
     }

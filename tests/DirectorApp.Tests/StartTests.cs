@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 using CommonFormsLib.Forms;
 using CommonLib.Enums;
@@ -17,8 +16,6 @@ namespace DirectorApp.Tests
 {
     public class StartTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
         private class ListTarget : LogTarget
         {
             public readonly List<string> Messages = new List<string>();
@@ -34,10 +31,10 @@ namespace DirectorApp.Tests
             BasePersistentObject.CurrentUser = null;
             using (var form = new LoginForm(ApplicationType.Director, "unused", "Login"))
             {
-                ((TextBox) typeof(LoginForm).GetField("userName", Any).GetValue(form)).Text = userName;
-                ((TextBox) typeof(LoginForm).GetField("password", Any).GetValue(form)).Text = password;
-                typeof(LoginForm).GetMethod("okButton_Click", Any).Invoke(form, new object[] {null, EventArgs.Empty});
-                message = ((Label) typeof(LoginForm).GetField("message", Any).GetValue(form)).Text;
+                TestData.Get<TextBox>(form, "userName").Text = userName;
+                TestData.Get<TextBox>(form, "password").Text = password;
+                TestData.Call(form, "okButton_Click");
+                message = TestData.Get<Label>(form, "message").Text;
                 return form.DialogResult;
             }
         }

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
 using DirectorApp.Controls;
@@ -22,8 +21,6 @@ namespace DirectorApp.Tests
     /// </summary>
     public class UploadTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-
         private static string[] Upload(string mediaFolder, bool blockTarget)
         {
             var config = Path.GetTempFileName();
@@ -68,13 +65,13 @@ namespace DirectorApp.Tests
                 var mainForm = (MainForm) FormatterServices.GetUninitializedObject(typeof(MainForm));
                 GC.SuppressFinalize(control);
                 GC.SuppressFinalize(mainForm);
-                typeof(EditStepControl).GetField("Log", Any).SetValue(control, Log.GetLog(typeof(EditStepControl)));
-                typeof(EditStepControl).GetField("syncContext", Any).SetValue(control, new SynchronizationContext());
+                TestData.Set(control, "Log", Log.GetLog(typeof(EditStepControl)));
+                TestData.Set(control, "syncContext", new SynchronizationContext());
                 mainForm.uploadToolControl = new UploadToolControl();
-                typeof(MainForm).GetField("instance", Any).SetValue(null, mainForm);
-                typeof(EditStepControl).GetMethod("EnqueUploadMediaItem", Any).Invoke(control, new object[] {item, source});
+                TestData.SetMainForm(mainForm);
+                TestData.Call(control, "EnqueUploadMediaItem", item, source);
 
-                var upload = ((BindingList<UploadViewModel>) typeof(UploadToolControl).GetField("uploads", Any).GetValue(mainForm.uploadToolControl))[0];
+                var upload = TestData.Get<BindingList<UploadViewModel>>(mainForm.uploadToolControl, "uploads")[0];
                 for (var i = 0; i < 200 && (upload.Status == UploadStatus.Waiting || upload.Status == UploadStatus.Uploading); i++)
                 {
                     Thread.Sleep(50);

@@ -1,11 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CommonLib.Enums;
 using DevExpress.Xpo;
-using DevExpress.Xpo.DB;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
@@ -16,7 +14,6 @@ using PersistenceModel.Content.Courses;
 using PersistenceModel.Management.Location;
 using PersistenceModel.Management.MasterData;
 using PersistenceModel.Management.Software;
-using Sfb.Persistence.Base;
 using Xunit;
 
 namespace DirectorApp.Tests
@@ -26,53 +23,11 @@ namespace DirectorApp.Tests
     /// </summary>
     public class ViewsTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-
-        private static object Get(object target, string field)
-        {
-            for (var t = target.GetType(); t != null; t = t.BaseType)
-            {
-                var f = t.GetField(field, Any);
-                if (f != null) return f.GetValue(target);
-            }
-            throw new MissingFieldException(field);
-        }
-
-        private static void Click(object target, string handler, object sender = null)
-        {
-            var t = target.GetType();
-            while (t.GetMethod(handler, Any) == null) t = t.BaseType;
-            var m = t.GetMethod(handler, Any);
-            m.Invoke(target, new[] { sender, m.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null });
-        }
-
-        /// <summary>
-        /// A fresh data file with a logged-in admin, and a new MainForm as MainForm.Instance.
-        /// </summary>
-        private static MainForm NewMainForm(out string file)
-        {
-            file = TestData.NewDataFile();
-            BasePersistentObject.CurrentUser = new Customer(XpoHelper.Instance) { UserName = "t", Author = new Author(XpoHelper.Instance) { IsAdmin = true } };
-            XpoHelper.Instance.CommitChanges();
-            var form = (MainForm) Activator.CreateInstance(typeof(MainForm), true);
-            typeof(MainForm).GetField("instance", Any).SetValue(null, form);
-            return form;
-        }
-
         private static int Rows(GridView grid)
         {
             int count = 0;
             while (grid.GetRow(count) != null) count++;
             return count;
-        }
-
-        private static void Pump()
-        {
-            for (int i = 0; i < 10; i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(50);
-            }
         }
 
         private static string Label(TreeListNode node)
@@ -83,16 +38,16 @@ namespace DirectorApp.Tests
         [Fact]
         public void CourseManagerAddsDeletesAndKeepsContent()
         {
-            var form = NewMainForm(out string file);
+            var form = TestData.NewMainForm(out string file);
             form.Course = new Course(XpoHelper.Instance) { ContentName = "C" };
             XpoHelper.Instance.CommitChanges();
             var manager = new CourseManagerControl();
-            var tree = (TreeList) Get(manager, "treeList");
+            var tree = TestData.Get<TreeList>(manager, "treeList");
             TreeListNode course = tree.Nodes[0];
 
-            Click(manager, "addUnit_ItemClick");
+            TestData.Call(manager, "addUnit_ItemClick");
             Assert.Equal(0, course.Nodes.Count);
-            Click(manager, "addModule_ItemClick");
+            TestData.Call(manager, "addModule_ItemClick");
             TreeListNode module = course.Nodes[0];
             Assert.Equal("1 - New Module", Label(module));
             Assert.True(form.addModule.Enabled);
@@ -101,32 +56,31 @@ namespace DirectorApp.Tests
             tree.FocusedNode = module;
             Assert.True(form.addUnit.Enabled);
             Assert.False(form.addModule.Enabled);
-            Click(manager, "addUnit_ItemClick");
+            TestData.Call(manager, "addUnit_ItemClick");
             TreeListNode unit = module.Nodes[0];
             Assert.Equal("1.1 - New Unit", Label(unit));
 
             tree.FocusedNode = unit;
-            Click(manager, "addTopic_ItemClick");
-            Click(manager, "addTest_ItemClick");
+            TestData.Call(manager, "addTopic_ItemClick");
+            TestData.Call(manager, "addTest_ItemClick");
             Assert.Equal(new[] { "1.1.1 - New Topic", "1.1.2 - New Test" }, unit.Nodes.Cast<TreeListNode>().Select(Label));
 
             tree.FocusedNode = unit.Nodes[1];
-            Click(manager, "addInstruction_ItemClick");
-            Click(manager, "addExercise_ItemClick");
+            TestData.Call(manager, "addInstruction_ItemClick");
+            TestData.Call(manager, "addExercise_ItemClick");
             Assert.Equal(new[] { "1 In - New Instruction", "2 In - New Exercise" }, unit.Nodes[1].Nodes.Cast<TreeListNode>().Select(Label));
 
             tree.FocusedNode = unit.Nodes[0];
             Assert.True(form.delete1.Enabled);
-            Click(manager, "delete_ItemClick");
+            TestData.Call(manager, "delete_ItemClick");
             Assert.Equal("1.1.1 - New Test", Label(unit.Nodes[0]));
             manager.Dispose();
 
             // Restart: a new data layer on the same file.
-            XpoDefault.DataLayer = XpoDefault.GetDataLayer("Data Source=" + file, AutoCreateOption.DatabaseAndSchema);
-            typeof(XpoHelper).GetField("instance", Any).SetValue(null, null);
+            TestData.OpenDataFile(file);
             form.Course = XpoHelper.Instance.GetObjectByKey<Course>(form.Course.Oid);
             manager = new CourseManagerControl();
-            tree = (TreeList) Get(manager, "treeList");
+            tree = TestData.Get<TreeList>(manager, "treeList");
             module = tree.Nodes[0].Nodes[0];
             Assert.Equal("1 - New Module", Label(module));
             module.Expanded = true;
@@ -140,7 +94,7 @@ namespace DirectorApp.Tests
         [Fact]
         public void ReadsCsvAndImportsOneCountryPerName()
         {
-            var form = NewMainForm(out string file);
+            var form = TestData.NewMainForm(out string file);
             string csv = Path.GetTempFileName();
             File.WriteAllLines(csv, new[]
             {
@@ -198,7 +152,7 @@ namespace DirectorApp.Tests
                 }
             };
             timer.Start();
-            Click(form, "addIpToCountryCSV_ItemClick");
+            TestData.Call(form, "addIpToCountryCSV_ItemClick");
             timer.Dispose();
         }
 
@@ -210,7 +164,7 @@ namespace DirectorApp.Tests
         [Fact]
         public void TemplateViewAddsAndDeletes()
         {
-            var form = NewMainForm(out string file);
+            var form = TestData.NewMainForm(out string file);
             using (var host = new Form())
             {
                 var view = new TemplateControl { Dock = DockStyle.Fill };
@@ -219,12 +173,12 @@ namespace DirectorApp.Tests
                 Application.DoEvents();
                 Assert.True(form.add3.Enabled && form.delete3.Enabled);
 
-                Click(view, "add_ItemClick");
+                TestData.Call(view, "add_ItemClick");
                 Assert.Equal("New Template", new XPCollection<Template>(new UnitOfWork()).Single().Name);
-                var grid = (GridView) Get(view, "view");
+                var grid = TestData.Get<GridView>(view, "view");
                 Assert.Equal(1, Rows(grid));
                 grid.FocusedRowHandle = 0;
-                Click(view, "delete_ItemClick");
+                TestData.Call(view, "delete_ItemClick");
                 Assert.Empty(new XPCollection<Template>(new UnitOfWork()));
                 Assert.Equal(0, Rows(grid));
                 view.Dispose();
@@ -235,7 +189,7 @@ namespace DirectorApp.Tests
         [Fact]
         public void CatalogFiltersByStatusAndEntersCourse()
         {
-            var form = NewMainForm(out string file);
+            var form = TestData.NewMainForm(out string file);
             var product = new SoftwareProduct(XpoHelper.Instance) { Title = "P", Publisher = new Publisher(XpoHelper.Instance) { Name = "Pub" } };
             foreach (var status in new[] { CourseStatus.Released, CourseStatus.InDevelopment, CourseStatus.InDevelopment })
             {
@@ -243,32 +197,30 @@ namespace DirectorApp.Tests
                 new CourseMember(XpoHelper.Instance) { Course = course, Status = status };
             }
             XpoHelper.Instance.CommitChanges();
-            var settings = typeof(MainForm).Assembly.GetType("DirectorApp.Properties.Settings");
-            var defaults = settings.GetProperty("Default", Any).GetValue(null);
-            settings.GetProperty("CatalogControlActiveFilterString").SetValue(defaults, string.Empty);
+            Properties.Settings.Default.CatalogControlActiveFilterString = string.Empty;
             var host = new Form { Width = 1200, Height = 800 };
             try
             {
                 var catalog = new CatalogControl();
                 host.Controls.Add(catalog);
                 host.Show();
-                var grid = (GridView) Get(catalog, "mainGridView");
-                Pump();
+                var grid = TestData.Get<GridView>(catalog, "mainGridView");
+                TestData.Pump();
                 Assert.Equal(1, Rows(grid));
 
                 var radio = new RadioGroup();
                 radio.EditValue = CourseStatus.InDevelopment;
-                Click(catalog, "courseStatusRepositoryItemRadioGroup_EditValueChanged", radio);
+                TestData.Call(catalog, "courseStatusRepositoryItemRadioGroup_EditValueChanged", radio, EventArgs.Empty);
                 Assert.Equal(2, Rows(grid));
                 radio.EditValue = CourseStatus.All;
-                Click(catalog, "courseStatusRepositoryItemRadioGroup_EditValueChanged", radio);
+                TestData.Call(catalog, "courseStatusRepositoryItemRadioGroup_EditValueChanged", radio, EventArgs.Empty);
                 Assert.Equal(3, Rows(grid));
 
                 grid.FocusedRowHandle = 0;
-                Click(catalog, "enterCourseBarButtonItem_ItemClick");
+                TestData.Call(catalog, "enterCourseBarButtonItem_ItemClick");
                 Assert.NotNull(form.Course);
-                Assert.Equal(form.Course.ContentName, ((DevExpress.XtraBars.BarStaticItem) Get(form, "courseLabel")).Caption);
-                Assert.Same(MainForm.CourseManagerControl, ((Control) Get(form, "mainPanel")).Controls[0]);
+                Assert.Equal(form.Course.ContentName, TestData.Get<DevExpress.XtraBars.BarStaticItem>(form, "courseLabel").Caption);
+                Assert.Same(MainForm.CourseManagerControl, TestData.Get<Control>(form, "mainPanel").Controls[0]);
             }
             finally
             {

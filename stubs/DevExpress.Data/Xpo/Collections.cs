@@ -219,16 +219,18 @@ namespace DevExpress.Xpo
             {
                 var e = new ResolveSessionEventArgs();
                 ResolveSession?.Invoke(this, e);
-                session = e.Session ?? new UnitOfWork();
+                // Only a resolved session is kept; a load before anyone resolves it gets a unit of work of its own.
+                session = e.Session;
             }
-            if (registeredWith != session)
+            var current = session ?? new UnitOfWork();
+            if (registeredWith != current)
             {
-                lock (session.Collections)
-                    session.Collections.Add(new WeakReference(this));
-                registeredWith = session;
+                lock (current.Collections)
+                    current.Collections.Add(new WeakReference(this));
+                registeredWith = current;
             }
             var filter = owner == null ? criteria : new GroupOperator(GroupOperatorType.And, new BinaryOperator(partner.Name, owner), criteria);
-            return session.Query(objectType, filter, sorting);
+            return current.Query(objectType, filter, sorting);
         }
 
         protected override PropertyDescriptorCollection ItemProperties(PropertyDescriptor[] listAccessors) => ListSupport.Properties(objectType, listAccessors);
