@@ -103,6 +103,23 @@ namespace DirectorApp.Tests
         }
 
         [Fact]
+        public void TypedNmeaStartIsSaved()
+        {
+            var step = new Step(XpoHelper.Instance) { ContentName = "S", NmeaStatus = NmeaMode.Replay, NmeaStartPos = 1, NmeaEndPos = 1 };
+            XpoHelper.Instance.CommitChanges();
+            var manager = new CourseManagerControl();
+            form.language.EditValue = Language.en_US.ToString();
+            var editor = Show(new EditStepControl(step.Oid));
+            // Typed as a user types it, into the text box of the spin editor.
+            TestData.Get<SpinEdit>(editor, "nmeaStart").Controls[0].Controls.OfType<TextBox>().Single().Text = "8";
+            Click(form.save1);
+
+            var stored = TestData.Reload(file).GetObjectByKey<Step>(step.Oid);
+            Assert.Equal(new[] { 8, 8 }, new[] { stored.NmeaStartPos, stored.NmeaEndPos });
+            manager.Dispose();
+        }
+
+        [Fact]
         public void AuthorCellEditIsCommitted()
         {
             var grid = TestData.Get<GridView>(Show(new AuthorControl()), "gridView1");
@@ -135,6 +152,7 @@ namespace DirectorApp.Tests
 
             Click(form.delete2);
             Assert.Empty(new XPCollection<Macro>(TestData.Reload(file)));
+            Assert.Null(((GridView) grid.MainView).GetRow(0));
             macros.Dispose();
         }
 

@@ -177,12 +177,38 @@ namespace DirectorApp.Tests
                 Assert.Equal("New Template", new XPCollection<Template>(new UnitOfWork()).Single().Name);
                 var grid = TestData.Get<GridView>(view, "view");
                 Assert.Equal(1, Rows(grid));
+                // The Oid cell is editable, but a cell edit does not change a stored object's key.
+                int oid = ((Template) grid.GetRow(0)).Oid;
+                TestData.Get<DataGridView>(grid.GridControl, "Table")[0, 0].Value = "99";
+                Assert.Equal(oid, new XPCollection<Template>(new UnitOfWork()).Single().Oid);
                 grid.FocusedRowHandle = 0;
                 TestData.Call(view, "delete_ItemClick");
                 Assert.Empty(new XPCollection<Template>(new UnitOfWork()));
                 Assert.Equal(0, Rows(grid));
                 view.Dispose();
             }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void CatalogRestoresTheSavedFilter()
+        {
+            var form = TestData.NewMainForm(out string file);
+            new CourseMember(XpoHelper.Instance) { Course = new Course(XpoHelper.Instance), Status = CourseStatus.InDevelopment };
+            XpoHelper.Instance.CommitChanges();
+            const string saved = "[Status] = 'InDevelopment'";
+            Properties.Settings.Default.CatalogControlActiveFilterString = saved;
+            using (var host = new Form())
+            {
+                var catalog = new CatalogControl();
+                host.Controls.Add(catalog);
+                host.Show();
+                TestData.Pump();
+                Assert.Equal(1, Rows(TestData.Get<GridView>(catalog, "mainGridView")));
+                Assert.Equal(saved, Properties.Settings.Default.CatalogControlActiveFilterString);
+            }
+            Properties.Settings.Default.CatalogControlActiveFilterString = string.Empty;
+            form.Dispose();
             File.Delete(file);
         }
 

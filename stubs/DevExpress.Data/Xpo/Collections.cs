@@ -552,7 +552,8 @@ namespace DevExpress.Xpo.Helpers
             foreach (PropertyDescriptor pd in TypeDescriptor.GetProperties(type))
             {
                 var attributes = pd.Attributes.Cast<Attribute>().ToArray();
-                Action<object, object> set = pd.IsReadOnly ? null : (Action<object, object>) pd.SetValue;
+                // The key is never set through a list: a cell edit must not change a stored object's key.
+                Action<object, object> set = pd.IsReadOnly || pd.Attributes[typeof(KeyAttribute)] != null ? null : (Action<object, object>) pd.SetValue;
                 list.Add(new RowProperty(pd.Name, pd.PropertyType, attributes, pd.GetValue, set));
                 if (!typeof(XPBaseObject).IsAssignableFrom(pd.PropertyType))
                     continue;

@@ -239,6 +239,9 @@ namespace DevExpress.Xpo
                 if (collection != null && collection.IsLoaded)
                     collection.RemoveLoaded(obj);
             }
+            lock (Collections)
+                foreach (var w in Collections.ToList())
+                    (w.Target as XPCollection)?.RemoveLoaded(obj);
             if (newObjects.Remove(obj))
                 return;
             changed.Remove(obj);

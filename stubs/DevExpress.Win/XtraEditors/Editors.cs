@@ -337,6 +337,13 @@ namespace DevExpress.XtraEditors
                 else
                     SetEditValue(spin.Value, true);
             };
+            // Mono does not always raise ValueChanged for typed text: a typed number is taken as it is typed.
+            spin.TextChanged += (s, e) =>
+            {
+                decimal typed;
+                if (!Syncing && !Properties.ReadOnly && decimal.TryParse(spin.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out typed))
+                    SetEditValue(Math.Max(spin.Minimum, Math.Min(spin.Maximum, typed)), true);
+            };
         }
 
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;

@@ -101,7 +101,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public event CellValueChangedEventHandler CellValueChanged;
 
-        /// <summary>Raised after each load of the data source.</summary>
+        /// <summary>Raised after each load of the data source, from the message loop.</summary>
         public event EventHandler AsyncCompleted;
 
         public CriteriaOperator ActiveFilterCriteria
@@ -175,7 +175,8 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 filling = false;
             }
-            AsyncCompleted?.Invoke(this, EventArgs.Empty);
+            // As after an asynchronous load: raised once the call that started it has returned.
+            grid.BeginInvoke((Action)(() => AsyncCompleted?.Invoke(this, EventArgs.Empty)));
         }
 
         private void Load(GridControl grid)
