@@ -12,6 +12,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Xpo;
 using Sfb.Persistence.Base;
+using Sfb.Shared;
 using Sfb.Shared.Forms;
 using Sfb.Shared.Helper;
 using Sfb.Persistence.Infrastructure;

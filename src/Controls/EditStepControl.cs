@@ -311,7 +311,7 @@ namespace DirectorApp.Controls
             InitStepBinding<object, bool>(enableSkip, () => enableSkip.EditValue, () => Step.EnableSkip);
             InitStepBinding<object, bool>(enableSequence, () => enableSequence.EditValue, () => Step.EnableSequence);
 
-            // Adding the step and creating the bindings above raise CurrentItemChanged and set
+            // Adding the step and creating the bindings above raise ListChanged and set
             // isDirty. Clearing it last means a freshly loaded step counts as unchanged. Any
             // binding added after this line would leave the step marked dirty right after loading.
             isDirty = false;

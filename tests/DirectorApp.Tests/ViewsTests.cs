@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using CommonLib.Enums;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
@@ -14,6 +15,7 @@ using PersistenceModel.Content.Courses;
 using PersistenceModel.Management.Location;
 using PersistenceModel.Management.MasterData;
 using PersistenceModel.Management.Software;
+using Sfb.Persistence.Base;
 using Xunit;
 
 namespace DirectorApp.Tests
@@ -191,10 +193,12 @@ namespace DirectorApp.Tests
         }
 
         [Fact]
-        public void CatalogRestoresTheSavedFilter()
+        public void CatalogRestoresTheSavedFilterAndAddsACourseByItsAuthor()
         {
             var form = TestData.NewMainForm(out string file);
-            new CourseMember(XpoHelper.Instance) { Course = new Course(XpoHelper.Instance), Status = CourseStatus.InDevelopment };
+            // The names are edited on the Author (Authors view) and shown for the user.
+            BasePersistentObject.CurrentUser.Author.Firstname = "Anna";
+            BasePersistentObject.CurrentUser.Author.Surname = "Berg";
             XpoHelper.Instance.CommitChanges();
             const string saved = "[Status] = 'InDevelopment'";
             Properties.Settings.Default.CatalogControlActiveFilterString = saved;
@@ -204,7 +208,11 @@ namespace DirectorApp.Tests
                 host.Controls.Add(catalog);
                 host.Show();
                 TestData.Pump();
-                Assert.Equal(1, Rows(TestData.Get<GridView>(catalog, "mainGridView")));
+                TestData.Call(catalog, "addCourse_ItemClick");
+                TestData.Pump();
+                var grid = TestData.Get<GridView>(catalog, "mainGridView");
+                Assert.Equal(1, Rows(grid));
+                Assert.Equal("Anna Berg", grid.GetRowCellValue(0, TestData.Get<GridColumn>(catalog, "gridColumn4")));
                 Assert.Equal(saved, Properties.Settings.Default.CatalogControlActiveFilterString);
             }
             Properties.Settings.Default.CatalogControlActiveFilterString = string.Empty;

@@ -28,26 +28,15 @@ namespace PersistenceModel.Management.MasterData
             set { SetPropertyValue(nameof(PasswordHash), ref fPasswordHash, value); }
         }
 
-        private string fFirstname;
-        public string Firstname
-        {
-            get { return fFirstname; }
-            set { SetPropertyValue(nameof(Firstname), ref fFirstname, value); }
-        }
+        // The names are the Author's, where the Authors view edits them; they are not stored twice.
+        [NonPersistent]
+        public string Firstname => Author?.Firstname;
 
-        private string fSurname;
-        public string Surname
-        {
-            get { return fSurname; }
-            set { SetPropertyValue(nameof(Surname), ref fSurname, value); }
-        }
+        [NonPersistent]
+        public string Surname => Author?.Surname;
 
-        private string fPrincipal;
-        public string Principal
-        {
-            get { return fPrincipal; }
-            set { SetPropertyValue(nameof(Principal), ref fPrincipal, value); }
-        }
+        [NonPersistent]
+        public string Principal => Author?.Principal;
 
         private Author fAuthor;
         public Author Author
