@@ -1,7 +1,6 @@
 // Stand-in for CommonWPFLib.Connection (the remote-desktop session to the course's virtual machine): no remote machine;
-// a server address logs in at once, an empty one is a fatal error; requests sent are recorded.
+// a server address logs in at once, an empty one is a fatal error; requests sent are logged.
 using System;
-using System.Collections.Generic;
 using CommonLib.ChannelMessages;
 using CommonLib.DataTransferObject;
 using CommonLib.Helper;
@@ -27,13 +26,8 @@ namespace CommonWPFLib
 
         public bool IsRdpBlocked { get; set; } = true;
 
-        public DTORemoteConnection RemoteConnection { get; private set; }
-
-        public List<SoftwareRequest> SentSoftwareRequests { get; } = new List<SoftwareRequest>();
-
         public void VmConnect(DTORemoteConnection remoteConnection)
         {
-            RemoteConnection = remoteConnection;
             if (string.IsNullOrWhiteSpace(remoteConnection.Server))
             {
                 Log.Warn("Remote stand-in: no server address given");
@@ -61,7 +55,6 @@ namespace CommonWPFLib
         public void SendSoftwareRequest(SoftwareRequest softwareRequest)
         {
             Log.Info(string.Format("Remote stand-in: software request {0} for course {1}", softwareRequest.SoftwareStatus, softwareRequest.CourseOid));
-            SentSoftwareRequests.Add(softwareRequest);
         }
     }
 }

@@ -15,18 +15,16 @@ namespace System.Windows
         public ResourceDictionary Resources { get; } = new ResourceDictionary();
 
         /// <summary>
-        /// Answers an empty dictionary that remembers the component it names.
+        /// Answers an empty dictionary.
         /// </summary>
         public static object LoadComponent(Uri resourceLocator)
         {
-            return new ResourceDictionary { Source = resourceLocator };
+            return new ResourceDictionary();
         }
     }
 
     public class ResourceDictionary
     {
-        public Uri Source { get; set; }
-
         public Collection<ResourceDictionary> MergedDictionaries { get; } = new Collection<ResourceDictionary>();
     }
 }

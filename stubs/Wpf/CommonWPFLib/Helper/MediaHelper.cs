@@ -1,4 +1,4 @@
-// Stand-in for CommonWPFLib.Helper.MediaHelper (WPF media player): plays nothing; records the source and whether it plays.
+// Stand-in for CommonWPFLib.Helper.MediaHelper (WPF media player): plays nothing; keeps the source.
 using System;
 
 namespace CommonWPFLib.Helper
@@ -16,19 +16,12 @@ namespace CommonWPFLib.Helper
 
         public Uri Source { get; set; }
 
-        public bool IsPlaying { get; private set; }
-
-        public bool ShowVideo { get; private set; }
-
         public void Play(bool showVideo)
         {
-            ShowVideo = showVideo;
-            IsPlaying = Source != null;
         }
 
         public void Stop()
         {
-            IsPlaying = false;
         }
     }
 }

@@ -1,6 +1,5 @@
-// Stand-in for CommonWPFLib.Windows.StageWindow with its Stage and Hud (WPF overlay over the remote desktop): records what it is asked.
+// Stand-in for CommonWPFLib.Windows.StageWindow with its Stage and Hud (WPF overlay over the remote desktop): keeps the stage size and lays out the HUD rectangle.
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using CommonLib.ChannelMessages;
 
@@ -21,10 +20,6 @@ namespace CommonWPFLib.Windows
 
         public Size DesktopSize { get; private set; }
 
-        public Size ScreenSize { get; private set; }
-
-        public List<AnimationRequest> AnimationRequests { get; } = new List<AnimationRequest>();
-
         /// <summary>
         /// Lays the HUD rectangle out over the middle quarter of the stage.
         /// </summary>
@@ -32,13 +27,11 @@ namespace CommonWPFLib.Windows
         {
             StageSize = new Size(stageWidth, stageHeight);
             DesktopSize = new Size(desktopWidth, desktopHeight);
-            ScreenSize = new Size(screenWidth, screenHeight);
             StageReset();
         }
 
         public void StageReset()
         {
-            AnimationRequests.Clear();
             Hud.Rectangle = new Rectangle(StageSize.Width / 4, StageSize.Height / 4, StageSize.Width / 2, StageSize.Height / 2);
             Hud.DesktopScale = StageSize.Width > 0 && StageSize.Height > 0
                 ? new SizeF((float)DesktopSize.Width / StageSize.Width, (float)DesktopSize.Height / StageSize.Height)
@@ -46,22 +39,16 @@ namespace CommonWPFLib.Windows
         }
 
         /// <summary>
-        /// Keeps the request and blocks the HUD; the animation counts as completed at once.
+        /// The animation counts as completed at once.
         /// </summary>
         public void handleAnimationRequest(AnimationRequest animationRequest)
         {
-            AnimationRequests.Add(animationRequest);
-            Hud.IsBlocked = true;
             OnCompleted?.Invoke(this, EventArgs.Empty);
         }
     }
 
     public class Hud
     {
-        public bool IsEditMode { get; private set; }
-
-        public bool IsBlocked { get; set; }
-
         /// <summary>
         /// The HUD rectangle in stage pixels.
         /// </summary>
@@ -71,12 +58,10 @@ namespace CommonWPFLib.Windows
 
         public void EnableEditMode()
         {
-            IsEditMode = true;
         }
 
         public void DisableEditMode()
         {
-            IsEditMode = false;
         }
 
         /// <summary>
@@ -91,7 +76,6 @@ namespace CommonWPFLib.Windows
 
         public void UnBlock()
         {
-            IsBlocked = false;
         }
     }
 }
