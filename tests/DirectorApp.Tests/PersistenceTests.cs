@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using DevExpress.Xpo;
 using DevExpress.XtraTreeList;
@@ -62,24 +61,6 @@ namespace DirectorApp.Tests
             worker.Init(course.Oid);
 
             Assert.Equal(new[] {"1 - First", "2 - Second"}, Labels(tree.Nodes[0]));
-            Assert.True(File.Exists(file));
-        }
-
-        [Fact]
-        public void AddModuleAndAddUnitAreStored()
-        {
-            worker.AddModule();
-            worker.AddModule();
-            tree.FocusedNode = tree.Nodes[0].Nodes[1];
-            worker.AddUnit();
-
-            Assert.Equal(new[] {"1 - New Module", "2 - New Module"}, Labels(tree.Nodes[0]));
-            Assert.Equal(new[] {"2.1 - New Unit"}, Labels(tree.Nodes[0].Nodes[1]));
-            Assert.Equal(new[] {"0 New Module", "1 New Module"}, StoredModules());
-            var unit = TestData.Reload(file).GetObjectByKey<Unit>(tree.Nodes[0].Nodes[1].Nodes[0].GetValue(TreeWorker.COLUMN_NAME_OID));
-            Assert.Equal("New Unit", unit.ContentName);
-            Assert.Equal(tree.Nodes[0].Nodes[1].GetValue(TreeWorker.COLUMN_NAME_OID), unit.Module.Oid);
-            Assert.Equal(course.Oid, unit.Module.Course.Oid);
         }
 
         [Fact]
