@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
-using System.Text;
 using DevExpress.Data.Filtering.Helpers;
 
 namespace DevExpress.Data.Filtering
@@ -49,7 +48,6 @@ namespace DevExpress.Data.Filtering
 
     public class OperandProperty : CriteriaOperator
     {
-        public OperandProperty() { }
         public OperandProperty(string propertyName) { PropertyName = propertyName; }
         public string PropertyName { get; set; }
         internal override object Evaluate(ExpressionEvaluator context, object obj) => context.GetValue(obj, PropertyName);
@@ -58,7 +56,6 @@ namespace DevExpress.Data.Filtering
 
     public class OperandValue : CriteriaOperator
     {
-        public OperandValue() { }
         public OperandValue(object value) { Value = value; }
         public object Value { get; set; }
         internal override object Evaluate(ExpressionEvaluator context, object obj) => Value;
@@ -85,8 +82,6 @@ namespace DevExpress.Data.Filtering
 
     public class BinaryOperator : CriteriaOperator
     {
-        public BinaryOperator() { }
-
         public BinaryOperator(string propertyName, object value)
             : this(propertyName, value, BinaryOperatorType.Equal)
         {
@@ -140,8 +135,6 @@ namespace DevExpress.Data.Filtering
 
     public class GroupOperator : CriteriaOperator
     {
-        public GroupOperator() { }
-
         public GroupOperator(GroupOperatorType type, params CriteriaOperator[] operands)
         {
             OperatorType = type;
@@ -163,7 +156,7 @@ namespace DevExpress.Data.Filtering
         internal override string ToOperandString() => "(" + this + ")";
     }
 
-    /// <summary>Reads the text that ToString writes (and the usual hand-written forms of it).</summary>
+    /// <summary>Reads the text that ToString writes for a property equal to a string ([Status] = 'Released'), and a property name alone (Order, [Oid]).</summary>
     internal class CriteriaParser
     {
         private readonly string text;
@@ -179,7 +172,7 @@ namespace DevExpress.Data.Filtering
             SkipSpace();
             if (pos == text.Length)
                 return null;
-            var result = ParseOr();
+            var result = ParseComparison();
             SkipSpace();
             if (pos < text.Length)
                 throw Error();
@@ -194,60 +187,14 @@ namespace DevExpress.Data.Filtering
                 pos++;
         }
 
-        private bool Word(string word)
-        {
-            SkipSpace();
-            if (string.Compare(text, pos, word, 0, word.Length, StringComparison.OrdinalIgnoreCase) != 0)
-                return false;
-            var end = pos + word.Length;
-            if (char.IsLetter(word[0]) && end < text.Length && (char.IsLetterOrDigit(text[end]) || text[end] == '_'))
-                return false;
-            pos = end;
-            return true;
-        }
-
-        private CriteriaOperator ParseOr()
-        {
-            var left = ParseAnd();
-            while (Word("Or"))
-                left = Join(GroupOperatorType.Or, left, ParseAnd());
-            return left;
-        }
-
-        private CriteriaOperator ParseAnd()
-        {
-            var left = ParseComparison();
-            while (Word("And"))
-                left = Join(GroupOperatorType.And, left, ParseComparison());
-            return left;
-        }
-
-        private static CriteriaOperator Join(GroupOperatorType type, CriteriaOperator left, CriteriaOperator right)
-        {
-            var group = left as GroupOperator;
-            if (group != null && group.OperatorType == type && !(right is GroupOperator))
-            {
-                group.Operands.Add(right);
-                return group;
-            }
-            return new GroupOperator(type, left, right);
-        }
-
         private CriteriaOperator ParseComparison()
         {
             var left = ParsePrimary();
-            foreach (var op in new[] {"==", "=", "<>", "!=", ">=", "<=", ">", "<"})
-            {
-                if (!Word(op))
-                    continue;
-                var type = op == "==" || op == "=" ? BinaryOperatorType.Equal
-                    : op == "<>" || op == "!=" ? BinaryOperatorType.NotEqual
-                    : op == ">=" ? BinaryOperatorType.GreaterOrEqual
-                    : op == "<=" ? BinaryOperatorType.LessOrEqual
-                    : op == ">" ? BinaryOperatorType.Greater : BinaryOperatorType.Less;
-                return new BinaryOperator(left, ParsePrimary(), type);
-            }
-            return left;
+            SkipSpace();
+            if (pos == text.Length || text[pos] != '=')
+                return left;
+            pos++;
+            return new BinaryOperator(left, ParsePrimary(), BinaryOperatorType.Equal);
         }
 
         private CriteriaOperator ParsePrimary()
@@ -256,48 +203,12 @@ namespace DevExpress.Data.Filtering
             if (pos >= text.Length)
                 throw Error();
             var c = text[pos];
-            if (c == '(')
-            {
-                pos++;
-                var inner = ParseOr();
-                if (!Word(")"))
-                    throw Error();
-                return inner;
-            }
             if (c == '[')
                 return new OperandProperty(Until(']'));
-            if (c == '#')
-                return new OperandValue(DateTime.Parse(Until('#'), CultureInfo.InvariantCulture));
             if (c == '\'')
-            {
-                var sb = new StringBuilder();
-                pos++;
-                while (true)
-                {
-                    if (pos >= text.Length)
-                        throw Error();
-                    if (text[pos] == '\'')
-                    {
-                        if (pos + 1 < text.Length && text[pos + 1] == '\'')
-                            pos++;
-                        else
-                            break;
-                    }
-                    sb.Append(text[pos++]);
-                }
-                pos++;
-                return new OperandValue(sb.ToString());
-            }
-            if (char.IsDigit(c) || c == '-' || c == '.')
-                return new OperandValue(Number());
-            if (Word("null"))
-                return new OperandValue(null);
-            if (Word("True"))
-                return new OperandValue(true);
-            if (Word("False"))
-                return new OperandValue(false);
+                return new OperandValue(Until('\''));
             var start = pos;
-            while (pos < text.Length && (char.IsLetterOrDigit(text[pos]) || text[pos] == '_' || text[pos] == '.' || text[pos] == '!'))
+            while (pos < text.Length && (char.IsLetterOrDigit(text[pos]) || text[pos] == '_'))
                 pos++;
             if (pos == start)
                 throw Error();
@@ -312,18 +223,6 @@ namespace DevExpress.Data.Filtering
             var inner = text.Substring(pos + 1, end - pos - 1);
             pos = end + 1;
             return inner;
-        }
-
-        private object Number()
-        {
-            var start = pos++;
-            while (pos < text.Length && (char.IsDigit(text[pos]) || text[pos] == '.'))
-                pos++;
-            var number = text.Substring(start, pos - start);
-            if (number.Contains("."))
-                return double.Parse(number, CultureInfo.InvariantCulture);
-            var l = long.Parse(number, CultureInfo.InvariantCulture);
-            return l >= int.MinValue && l <= int.MaxValue ? (object) (int) l : l;
         }
     }
 }

@@ -35,10 +35,7 @@ namespace DevExpress.Xpo.DB
 {
     public enum AutoCreateOption
     {
-        DatabaseAndSchema,
-        SchemaOnly,
-        None,
-        SchemaAlreadyExists
+        DatabaseAndSchema
     }
 
     public enum SortingDirection

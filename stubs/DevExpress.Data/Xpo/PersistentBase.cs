@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Xpo's persistent base classes and attributes (XPBaseObject, XPCustomObject, XPObject, Association, ...).
+// Stand-in for DevExpress.Xpo's persistent base classes and attributes (XPBaseObject, XPObject, Association, ...).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -19,19 +19,7 @@ namespace DevExpress.Xpo
     public sealed class AggregatedAttribute : Attribute { }
 
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Class)]
-    public sealed class PersistentAttribute : Attribute
-    {
-        public PersistentAttribute() { }
-    }
-
-    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Class)]
     public sealed class NonPersistentAttribute : Attribute { }
-
-    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
-    public sealed class SizeAttribute : Attribute
-    {
-        public SizeAttribute(int size) { }
-    }
 
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
     public sealed class KeyAttribute : Attribute
@@ -74,7 +62,7 @@ namespace DevExpress.Xpo
             foreach (var p in type.GetProperties(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
             {
                 if (p.DeclaringType.Assembly == typeof(ClassInfo).Assembly && p.Name != "Oid" || p.GetIndexParameters().Length > 0
-                    || p.IsDefined(typeof(NonPersistentAttribute), true) || !p.GetGetMethod(true).IsPublic && !p.IsDefined(typeof(PersistentAttribute), true))
+                    || p.IsDefined(typeof(NonPersistentAttribute), true) || !p.GetGetMethod(true).IsPublic)
                     continue;
                 var m = new MemberInfo
                 {
@@ -170,8 +158,6 @@ namespace DevExpress.Xpo
         [Browsable(false)]
         public bool IsDeleted { get; internal set; }
 
-        protected bool IsLoading => loading;
-
         internal ClassInfo ClassInfo => ClassInfo.Get(GetType());
 
         internal bool Loading { get => loading; set => loading = value; }
@@ -245,13 +231,7 @@ namespace DevExpress.Xpo
     }
 
     [NonPersistent]
-    public abstract class XPCustomObject : XPBaseObject
-    {
-        protected XPCustomObject(Session session) : base(session) { }
-    }
-
-    [NonPersistent]
-    public abstract class XPObject : XPCustomObject
+    public abstract class XPObject : XPBaseObject
     {
         private int oid;
 
