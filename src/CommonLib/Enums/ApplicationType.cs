@@ -2,7 +2,6 @@ namespace CommonLib.Enums
 {
     public enum ApplicationType
     {
-        Director,
-        Player
+        Director
     }
 }

@@ -3,8 +3,6 @@ namespace CommonLib.Enums
     public enum Language
     {
         en_US,
-        German,
-        French,
-        Spanish
+        German
     }
 }

@@ -3,7 +3,6 @@ namespace CommonLib.Enums
     public enum NmeaMode
     {
         None,
-        Replay,
-        Live
+        Replay
     }
 }

@@ -4,10 +4,6 @@ namespace CommonLib.Helper
 {
     public class GenericEventArgs<T> : EventArgs
     {
-        public GenericEventArgs()
-        {
-        }
-
         public GenericEventArgs(T value)
         {
             Value = value;
@@ -18,10 +14,6 @@ namespace CommonLib.Helper
 
     public class GenericEventArgs<T1, T2> : EventArgs
     {
-        public GenericEventArgs()
-        {
-        }
-
         public GenericEventArgs(T1 value1, T2 value2)
         {
             Value1 = value1;

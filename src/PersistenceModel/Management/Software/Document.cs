@@ -8,12 +8,5 @@ namespace PersistenceModel.Management.Software
         public Document(Session session) : base(session)
         {
         }
-
-        private string fName;
-        public string Name
-        {
-            get { return fName; }
-            set { SetPropertyValue(nameof(Name), ref fName, value); }
-        }
     }
 }
