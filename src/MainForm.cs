@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -244,7 +246,7 @@ namespace DirectorApp
 
             Log.Debug("Loading Advanced Connection Settings");
             advancedConnectionUserNameTextEdit.Text = Properties.Settings.Default.AdvancedConnectionUserName;
-            advancedConnectionPasswordTextEdit.Text = Properties.Settings.Default.AdvancedConnectionPassword;
+            advancedConnectionPasswordTextEdit.Text = UnprotectPassword(Properties.Settings.Default.AdvancedConnectionPassword);
             advancedConnectionServerTextEdit.Text = Properties.Settings.Default.AdvancedConnectionServerAddress;
         }
 
@@ -259,7 +261,7 @@ namespace DirectorApp
 
             Log.Debug("Saving Advanced Connection Settings");
             Properties.Settings.Default.AdvancedConnectionUserName = advancedConnectionUserNameTextEdit.Text;
-            Properties.Settings.Default.AdvancedConnectionPassword = advancedConnectionPasswordTextEdit.Text;
+            Properties.Settings.Default.AdvancedConnectionPassword = ProtectPassword(advancedConnectionPasswordTextEdit.Text);
             Properties.Settings.Default.AdvancedConnectionServerAddress = advancedConnectionServerTextEdit.Text;
 
             Log.Debug("Saving LoggerSettings");
@@ -270,6 +272,31 @@ namespace DirectorApp
             // Nothing assigned above is persisted until this call writes the settings to the
             // user's configuration.
             Properties.Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// The remote connection password is kept in the user's configuration only encrypted for
+        /// the current user.
+        /// </summary>
+        private static string ProtectPassword(string password)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser));
+        }
+
+        /// <summary>
+        /// An empty or unreadable setting (the default, or a password saved unencrypted) gives an
+        /// empty password.
+        /// </summary>
+        private static string UnprotectPassword(string setting)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(setting), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception ex) when (ex is FormatException || ex is CryptographicException)
+            {
+                return string.Empty;
+            }
         }
 
         #endregion

@@ -39,6 +39,9 @@ namespace DirectorApp.Controls
             {
                 components.Dispose();
             }
+            // The unit of work is in no container, so it is disposed here.
+            if (disposing)
+                unitOfWork.Dispose();
             base.Dispose(disposing);
         }
 

@@ -312,6 +312,7 @@ namespace DirectorApp.Controls
                             audio.Text = stepMember.AudioTitle;
                         }
                     }
+                    iDlg.Dispose();
                     break;
 
                 case 1: // Delete
@@ -474,9 +475,10 @@ namespace DirectorApp.Controls
                 MainForm.Instance.SetPositionOfTheWindows(true, true);
                 
                 // Without a selected media server no address can be built, so the preview stops
-                // here.
+                // here and the stage window is hidden again.
                 if (!(mediaServerLookUpEdit.EditValue is DistributedMediaService mediaServer))
                 {
+                    MainForm.Instance.StageWindow.Hide();
                     return;
                 }
 

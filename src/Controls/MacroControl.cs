@@ -102,7 +102,7 @@ namespace DirectorApp.Controls
             // Uses the point stored by MouseDown, so a double-click hit-tests the position where
             // the button went down.
             GridHitInfo hitInfo = macroView.CalcHitInfo(hitPoint);
-            if (!hitInfo.InRow) return;
+            if (!hitInfo.InDataRow) return;
             ColumnView view = macroGrid.MainView as ColumnView;
             // int.MinValue is the grid's invalid handle, which means no row has focus.
             if (view.FocusedRowHandle == int.MinValue) return;
@@ -156,6 +156,8 @@ namespace DirectorApp.Controls
             parameter.Text = "";
             parameter.Enabled = false;
             MainForm.Instance.save2.Enabled = false;
+            // The next double-click subscribes save again.
+            MainForm.Instance.save2.ItemClick -= save_ItemClick;
             MainForm.Instance.delete2.Enabled = false;
 
             macro.Delete();

@@ -30,8 +30,8 @@ namespace DirectorApp.Forms
         private void softwareGrid_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             GridHitInfo hitInfo = this.softwareView.CalcHitInfo(new Point(e.X, e.Y));
-            // Double-clicks on headers or empty space are ignored.
-            if(!hitInfo.InRow)
+            // Double-clicks on headers, group rows or empty space are ignored.
+            if(!hitInfo.InDataRow)
                 return;
             ColumnView childView = this.softwareGrid.MainView as ColumnView;
             if(childView.FocusedRowHandle == Int32.MinValue)

@@ -582,9 +582,10 @@ namespace DirectorApp.Helper
             }
             XpoHelper.Instance.CommitChanges();
             // PersistOrder runs after the node has been removed, so the remaining siblings are
-            // renumbered from zero without gaps and their labels are rebuilt. For a root node the
-            // parent is null at this point.
-            PersistOrder(parent);
+            // renumbered from zero without gaps and their labels are rebuilt. A root node has no
+            // parent whose children could be renumbered.
+            if (parent != null)
+                PersistOrder(parent);
         }
 
         /// <summary>

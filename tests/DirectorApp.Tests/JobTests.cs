@@ -153,7 +153,13 @@ namespace DirectorApp.Tests
             Click(form.delete2);
             Assert.Empty(new XPCollection<Macro>(TestData.Reload(file)));
             Assert.Null(((GridView) grid.MainView).GetRow(0));
+
+            // Edited again after the delete: once the view is gone, no save handler of it is left.
+            Click(form.add2);
+            ((GridView) grid.MainView).FocusedRowHandle = 0;
+            TestData.Call(macros, "macroGrid_MouseDoubleClick", grid, Row(grid, 0));
             macros.Dispose();
+            Assert.Null(TestData.Get<Delegate>(form.save2, "ItemClick"));
         }
 
         [Fact]
@@ -211,12 +217,19 @@ namespace DirectorApp.Tests
                 form.Size = new Size(1111, 777);
                 TestData.Get<ComboBoxEdit>(form, "logLevel").SelectedItem = LogLevel.Error;
                 TestData.Get<TextEdit>(form, "advancedConnectionServerTextEdit").Text = "vm.example";
+                var password = TestData.Get<TextEdit>(form, "advancedConnectionPasswordTextEdit");
+                password.Text = "Geheim42";
                 TestData.Call(form, "exit_ItemClick");
 
                 settings.Reload();
                 Assert.Equal(new Size(1111, 777), settings.MainFormSize);
                 Assert.Equal(LogLevel.Error, settings.LogLevel);
                 Assert.Equal("vm.example", settings.AdvancedConnectionServerAddress);
+                // The password is not stored as typed, and is read back on the next start.
+                Assert.DoesNotContain("Geheim42", settings.AdvancedConnectionPassword);
+                password.Text = "";
+                TestData.Call(form, "ApplicationSettingsLoad");
+                Assert.Equal("Geheim42", password.Text);
             }
             finally
             {

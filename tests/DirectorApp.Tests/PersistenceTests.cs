@@ -75,6 +75,10 @@ namespace DirectorApp.Tests
             Assert.Equal(new[] {"1 - A", "2 - C"}, Labels(tree.Nodes[0]));
             Assert.Equal(new[] {"0 A", "1 C"}, StoredModules());
             Assert.Empty(new XPCollection<Unit>(TestData.Reload(file)));
+
+            // The course node is a root node: it leaves the tree, and nothing is renumbered.
+            worker.DeleteNode(tree.Nodes[0]);
+            Assert.Empty(tree.Nodes);
         }
 
         [Fact]

@@ -460,6 +460,8 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     public class GridHitInfo
     {
         public bool InRow { get; internal set; }
+        /// <summary>No group rows are shown here, so every row hit is a data row.</summary>
+        public bool InDataRow => InRow;
         public int RowHandle { get; internal set; }
     }
 }
