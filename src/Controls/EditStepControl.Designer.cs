@@ -90,7 +90,7 @@ namespace DirectorApp.Controls
 			this.layoutControl6 = new LayoutControl();
 			this.splitContainerControl2 = new SplitContainerControl();
 			this.layoutControl2 = new LayoutControl();
-			this.videoOriginfileNameTextEdit = new TextEdit();
+			this.videoOriginFileNameTextEdit = new TextEdit();
 			this.videoOidSpinEdit = new SpinEdit();
 			this.layoutControlGroup2 = new LayoutControlGroup();
 			this.layoutControlGroup6 = new LayoutControlGroup();
@@ -260,7 +260,7 @@ namespace DirectorApp.Controls
 			this.splitContainerControl2.SuspendLayout();
 			((ISupportInitialize)this.layoutControl2).BeginInit();
 			this.layoutControl2.SuspendLayout();
-			((ISupportInitialize)this.videoOriginfileNameTextEdit.Properties).BeginInit();
+			((ISupportInitialize)this.videoOriginFileNameTextEdit.Properties).BeginInit();
 			((ISupportInitialize)this.videoOidSpinEdit.Properties).BeginInit();
 			((ISupportInitialize)this.layoutControlGroup2).BeginInit();
 			((ISupportInitialize)this.layoutControlGroup6).BeginInit();
@@ -876,7 +876,7 @@ namespace DirectorApp.Controls
 			this.splitContainerControl2.SplitterPosition = 52;
 			this.splitContainerControl2.TabIndex = 1;
 			this.splitContainerControl2.Text = "splitContainerControl2";
-			this.layoutControl2.Controls.Add(this.videoOriginfileNameTextEdit);
+			this.layoutControl2.Controls.Add(this.videoOriginFileNameTextEdit);
 			this.layoutControl2.Controls.Add(this.videoOidSpinEdit);
 			this.layoutControl2.Dock = DockStyle.Fill;
 			this.layoutControl2.Location = new Point(0, 0);
@@ -886,11 +886,11 @@ namespace DirectorApp.Controls
 			this.layoutControl2.Size = new Size(1322, 52);
 			this.layoutControl2.TabIndex = 0;
 			this.layoutControl2.Text = "layoutControl2";
-			this.videoOriginfileNameTextEdit.Location = new Point(294, 14);
-			this.videoOriginfileNameTextEdit.Name = "videoOriginfileNameTextEdit";
-			this.videoOriginfileNameTextEdit.Size = new Size(1014, 20);
-			this.videoOriginfileNameTextEdit.StyleController = this.layoutControl2;
-			this.videoOriginfileNameTextEdit.TabIndex = 5;
+			this.videoOriginFileNameTextEdit.Location = new Point(294, 14);
+			this.videoOriginFileNameTextEdit.Name = "videoOriginFileNameTextEdit";
+			this.videoOriginFileNameTextEdit.Size = new Size(1014, 20);
+			this.videoOriginFileNameTextEdit.StyleController = this.layoutControl2;
+			this.videoOriginFileNameTextEdit.TabIndex = 5;
 			this.videoOidSpinEdit.EditValue = 0m;
 			this.videoOidSpinEdit.Location = new Point(99, 14);
 			this.videoOidSpinEdit.Name = "videoOidSpinEdit";
@@ -924,7 +924,7 @@ namespace DirectorApp.Controls
 			this.layoutControlGroup6.Size = new Size(1322, 52);
 			this.layoutControlGroup6.TextLocation = Locations.Default;
 			this.layoutControlGroup6.TextVisible = false;
-			this.layoutControlItem10.Control = this.videoOriginfileNameTextEdit;
+			this.layoutControlItem10.Control = this.videoOriginFileNameTextEdit;
 			this.layoutControlItem10.CustomizationFormText = "File Name";
 			this.layoutControlItem10.Location = new Point(195, 0);
 			this.layoutControlItem10.Name = "layoutControlItem10";
@@ -1802,7 +1802,7 @@ namespace DirectorApp.Controls
 			base.Controls.Add(this.xtraTabControl1);
 			base.Name = "EditStepControl";
 			base.Size = new Size(1332, 706);
-			base.ParentChanged += new EventHandler(this.EditInstructionControl_ParentChanged);
+			base.ParentChanged += new EventHandler(this.EditStepControl_ParentChanged);
 			((ISupportInitialize)this.layoutControl1).EndInit();
 			this.layoutControl1.ResumeLayout(false);
 			((ISupportInitialize)this.enableSequence.Properties).EndInit();
@@ -1859,7 +1859,7 @@ namespace DirectorApp.Controls
 			this.splitContainerControl2.ResumeLayout(false);
 			((ISupportInitialize)this.layoutControl2).EndInit();
 			this.layoutControl2.ResumeLayout(false);
-			((ISupportInitialize)this.videoOriginfileNameTextEdit.Properties).EndInit();
+			((ISupportInitialize)this.videoOriginFileNameTextEdit.Properties).EndInit();
 			((ISupportInitialize)this.videoOidSpinEdit.Properties).EndInit();
 			((ISupportInitialize)this.layoutControlGroup2).EndInit();
 			((ISupportInitialize)this.layoutControlGroup6).EndInit();

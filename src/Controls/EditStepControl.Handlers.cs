@@ -71,8 +71,8 @@ namespace DirectorApp.Controls
                         );                                
             }
             
-            stepMemberBindingSourse.Clear();
-            stepMemberBindingSourse.Add(stepMember);
+            stepMemberBindingSource.Clear();
+            stepMemberBindingSource.Add(stepMember);
             InitStepMemberBinding(audio, () => audio.Text, () => stepMember.AudioTitle);
             InitStepMemberBinding(title, () => title.Text, () => stepMember.Title);
             InitStepMemberBinding(description, () => description.RtfText, () => stepMember.Description);
@@ -82,8 +82,8 @@ namespace DirectorApp.Controls
                 () => stepMember.ActiveMediaItem.Oid);
 
             InitVideoItemBinding<object, string>(
-                videoOriginfileNameTextEdit,
-                () => videoOriginfileNameTextEdit.EditValue,
+                videoOriginFileNameTextEdit,
+                () => videoOriginFileNameTextEdit.EditValue,
                 () => stepMember.ActiveMediaItem.OriginFileName);
 
             InitStepMemberBinding<string, string>(
@@ -109,7 +109,7 @@ namespace DirectorApp.Controls
             // validation.
             control.DataBindings.Add(new Binding(
                                          BasePersistentObject.PropertyName(targetProp),
-                                         stepBindingCourse,
+                                         stepBindingSource,
                                          BasePersistentObject.PropertyName(sourceProp),
                                          true,
                                          DataSourceUpdateMode.OnPropertyChanged
@@ -124,7 +124,7 @@ namespace DirectorApp.Controls
             control.DataBindings.Clear();
             control.DataBindings.Add(new Binding(
                                          BasePersistentObject.PropertyName(targetProp),
-                                         stepMemberBindingSourse,
+                                         stepMemberBindingSource,
                                          BasePersistentObject.PropertyName(sourceProp),
                                          true,
                                          DataSourceUpdateMode.OnPropertyChanged
@@ -138,7 +138,7 @@ namespace DirectorApp.Controls
             // source, so the control follows whichever item is active.
             control.DataBindings.Add(new Binding(
                                          BasePersistentObject.PropertyName(targetProp),
-                                         stepMemberBindingSourse,
+                                         stepMemberBindingSource,
                                          String.Format(
                                              "{0}.{1}",
                                              BasePersistentObject.PropertyName(() => stepMember.ActiveMediaItem),
@@ -327,7 +327,7 @@ namespace DirectorApp.Controls
         }
 
         // Connect to Bindings when control is opened
-        private void EditInstructionControl_ParentChanged(object sender, EventArgs e)
+        private void EditStepControl_ParentChanged(object sender, EventArgs e)
         {
             // Attached: fill the shared content panel, enable the main form commands and hook its
             // events. Detached: disable and unhook them.
@@ -401,7 +401,7 @@ namespace DirectorApp.Controls
         {
             // ResetBindings and the reloads can raise change events, so the dirty flag is kept
             // across them and restored.
-            bool tempIsdirty = isDirty;
+            bool tempIsDirty = isDirty;
             // Objects changed in the database since they were loaded are reloaded instead of
             // raising a locking conflict.
             unitOfWork.OptimisticLockingReadBehavior = OptimisticLockingReadBehavior.ReloadObject;
@@ -412,9 +412,9 @@ namespace DirectorApp.Controls
             videoListXpServerCollectionSource.Reload();
             videoDetailsXpServerCollectionSource.Reload();
 
-            stepBindingCourse.ResetBindings(false);
-            stepMemberBindingSourse.ResetBindings(false);
-            isDirty = tempIsdirty;
+            stepBindingSource.ResetBindings(false);
+            stepMemberBindingSource.ResetBindings(false);
+            isDirty = tempIsDirty;
 
         }
 
@@ -597,7 +597,7 @@ namespace DirectorApp.Controls
             // An empty path skips the upload; the new item stays saved without a file.
             if (location != string.Empty)
             {
-                EnqueUploadMediaItem(newVideoItem, location);
+                EnqueueUploadMediaItem(newVideoItem, location);
             }
 
             RefreshData();

@@ -55,7 +55,7 @@ namespace DirectorApp.Controls
             // An empty path means the dialog was cancelled or the chosen file no longer exists.
             if (filePath != string.Empty)
             {
-               EnqueUploadMediaItem(stepMediaItem, filePath);
+               EnqueueUploadMediaItem(stepMediaItem, filePath);
             }
          }
       }
@@ -133,7 +133,7 @@ namespace DirectorApp.Controls
          }
       }
 
-      private void EnqueUploadMediaItem(StepMediaItem videoItem, string path)
+      private void EnqueueUploadMediaItem(StepMediaItem videoItem, string path)
       {
          // The Oid is read once here and sent as MediaOid in the upload request.
          var videoItemOid = videoItem.Oid;
@@ -208,7 +208,7 @@ namespace DirectorApp.Controls
             }
          };
 
-         var uplaod = new UploadViewModel(task, syncContext)
+         var upload = new UploadViewModel(task, syncContext)
          {
             OriginFileName = Path.GetFileName(path),
             ClassName = videoItem.GetType().Name,
@@ -216,7 +216,7 @@ namespace DirectorApp.Controls
          };
 
          // Enqueue new Upload
-         MainForm.Instance.uploadToolControl.AddNewItem(uplaod);
+         MainForm.Instance.uploadToolControl.AddNewItem(upload);
       }
    }
 }

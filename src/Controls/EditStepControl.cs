@@ -38,8 +38,8 @@ namespace DirectorApp.Controls
         private StepMember stepMember;
         private bool isDirty;
         private SynchronizationContext syncContext;
-        private readonly BindingSource stepBindingCourse = new BindingSource();
-        private readonly BindingSource stepMemberBindingSourse = new BindingSource();
+        private readonly BindingSource stepBindingSource = new BindingSource();
+        private readonly BindingSource stepMemberBindingSource = new BindingSource();
 
         private IContainer components;
         private LayoutControl layoutControl1;
@@ -112,7 +112,7 @@ namespace DirectorApp.Controls
         private GridColumn colFullRelativePath;
         private SplitContainerControl splitContainerControl2;
         private LayoutControl layoutControl2;
-        private TextEdit videoOriginfileNameTextEdit;
+        private TextEdit videoOriginFileNameTextEdit;
         private SpinEdit videoOidSpinEdit;
         private LayoutControlGroup layoutControlGroup2;
         private LayoutControlItem layoutControlItem8;
@@ -233,8 +233,8 @@ namespace DirectorApp.Controls
 
             // Setting a type as DataSource gives the binding sources their property list before
             // any object is added.
-            stepBindingCourse.DataSource = typeof (Step);
-            stepMemberBindingSourse.DataSource = typeof (StepMember);
+            stepBindingSource.DataSource = typeof (Step);
+            stepMemberBindingSource.DataSource = typeof (StepMember);
 
             // The data layout fills its parent, and its items take text alignment from the parent
             // options and stay editable.
@@ -246,9 +246,9 @@ namespace DirectorApp.Controls
             // Each edit through the step binding marks the control as unsaved. The handler is
             // attached before the step is loaded, so loading also sets the flag, and
             // InitStepContent clears it at the end.
-            stepBindingCourse.ListChanged += (sender, e) => isDirty = true;
+            stepBindingSource.ListChanged += (sender, e) => isDirty = true;
 
-            stepMemberBindingSourse.ListChanged += (sender, e) => isDirty = true;
+            stepMemberBindingSource.ListChanged += (sender, e) => isDirty = true;
 
             // All three sources get their session from the control's unit of work. This keeps the
             // objects they load in the same XPO session as Step, because XPO does not allow
@@ -288,8 +288,8 @@ namespace DirectorApp.Controls
 
             // Clearing first keeps exactly one item in the binding source, so its current item is
             // always the loaded step. This matters when the step is reloaded.
-            stepBindingCourse.Clear();
-            stepBindingCourse.Add(Step);
+            stepBindingSource.Clear();
+            stepBindingSource.Add(Step);
 
             // The first type argument is the control-side type and the second is the Step property
             // type. For example, a SpinEdit's EditValue is object while Step.NmeaEndPos is int.

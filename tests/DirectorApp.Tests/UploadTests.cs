@@ -15,7 +15,7 @@ using Xunit;
 namespace DirectorApp.Tests
 {
     /// <summary>
-    /// Runs EditStepControl's own upload task (EnqueUploadMediaItem) through the Upload Manager
+    /// Runs EditStepControl's own upload task (EnqueueUploadMediaItem) through the Upload Manager
     /// against the file-transfer stand-in. Each run gets its own app domain, whose config names a
     /// temporary media folder (the settings cannot be changed once read).
     /// </summary>
@@ -60,7 +60,7 @@ namespace DirectorApp.Tests
                     Directory.CreateDirectory(target);
                 }
 
-                // Only what EnqueUploadMediaItem uses: its log, its context and MainForm's Upload Manager.
+                // Only what EnqueueUploadMediaItem uses: its log, its context and MainForm's Upload Manager.
                 var control = (EditStepControl) FormatterServices.GetUninitializedObject(typeof(EditStepControl));
                 var mainForm = (MainForm) FormatterServices.GetUninitializedObject(typeof(MainForm));
                 GC.SuppressFinalize(control);
@@ -69,7 +69,7 @@ namespace DirectorApp.Tests
                 TestData.Set(control, "syncContext", new SynchronizationContext());
                 mainForm.uploadToolControl = new UploadToolControl();
                 TestData.SetMainForm(mainForm);
-                TestData.Call(control, "EnqueUploadMediaItem", item, source);
+                TestData.Call(control, "EnqueueUploadMediaItem", item, source);
 
                 var upload = TestData.Get<BindingList<UploadViewModel>>(mainForm.uploadToolControl, "uploads")[0];
                 for (var i = 0; i < 200 && (upload.Status == UploadStatus.Waiting || upload.Status == UploadStatus.Uploading); i++)
