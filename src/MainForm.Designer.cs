@@ -31,7 +31,7 @@ namespace DirectorApp
             this.connect = new DevExpress.XtraBars.BarCheckItem();
             this.freeplay = new DevExpress.XtraBars.BarCheckItem();
             this.restartSoftware = new DevExpress.XtraBars.BarButtonItem();
-            this.save1 = new DevExpress.XtraBars.BarButtonItem();
+            this.saveContent = new DevExpress.XtraBars.BarButtonItem();
             this.showMacros = new DevExpress.XtraBars.BarButtonItem();
             this.exit = new DevExpress.XtraBars.BarButtonItem();
             this.virtualMachines = new DevExpress.XtraBars.BarButtonItem();
@@ -42,7 +42,7 @@ namespace DirectorApp
             this.addAction = new DevExpress.XtraBars.BarButtonItem();
             this.capture = new DevExpress.XtraBars.BarButtonItem();
             this.preview = new DevExpress.XtraBars.BarButtonItem();
-            this.delete1 = new DevExpress.XtraBars.BarButtonItem();
+            this.deleteContent = new DevExpress.XtraBars.BarButtonItem();
             this.showContent = new DevExpress.XtraBars.BarButtonItem();
             this.hud = new DevExpress.XtraBars.BarCheckItem();
             this.hudReset = new DevExpress.XtraBars.BarButtonItem();
@@ -53,18 +53,18 @@ namespace DirectorApp
             this.barButtonItem7 = new DevExpress.XtraBars.BarButtonItem();
             this.freezeNmea = new DevExpress.XtraBars.BarCheckItem();
             this.showMemoryElements = new DevExpress.XtraBars.BarButtonItem();
-            this.add2 = new DevExpress.XtraBars.BarButtonItem();
+            this.addConfigurationItem = new DevExpress.XtraBars.BarButtonItem();
             this.showParameterValue = new DevExpress.XtraBars.BarButtonItem();
             this.showAutomationElements = new DevExpress.XtraBars.BarButtonItem();
-            this.delete2 = new DevExpress.XtraBars.BarButtonItem();
-            this.save2 = new DevExpress.XtraBars.BarButtonItem();
-            this.refresh2 = new DevExpress.XtraBars.BarButtonItem();
+            this.deleteConfigurationItem = new DevExpress.XtraBars.BarButtonItem();
+            this.saveConfigurationItem = new DevExpress.XtraBars.BarButtonItem();
+            this.refreshConfigurationItems = new DevExpress.XtraBars.BarButtonItem();
             this.refreshUITree = new DevExpress.XtraBars.BarButtonItem();
             this.templates = new DevExpress.XtraBars.BarButtonItem();
             this.authors = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem10 = new DevExpress.XtraBars.BarButtonItem();
-            this.save3 = new DevExpress.XtraBars.BarButtonItem();
-            this.delete3 = new DevExpress.XtraBars.BarButtonItem();
+            this.saveMaintenanceItem = new DevExpress.XtraBars.BarButtonItem();
+            this.deleteMaintenanceItem = new DevExpress.XtraBars.BarButtonItem();
             this.cacheCustomUIElement = new DevExpress.XtraBars.BarButtonItem();
             this.console = new DevExpress.XtraBars.BarButtonItem();
             this.play3 = new DevExpress.XtraBars.BarButtonItem();
@@ -74,7 +74,7 @@ namespace DirectorApp
             this.recentlyOpenedFiles = new DevExpress.XtraBars.BarButtonItem();
             this.record = new DevExpress.XtraBars.BarCheckItem();
             this.addCourse = new DevExpress.XtraBars.BarButtonItem();
-            this.add3 = new DevExpress.XtraBars.BarButtonItem();
+            this.addMaintenanceItem = new DevExpress.XtraBars.BarButtonItem();
             this.chat = new DevExpress.XtraBars.BarButtonItem();
             this.stop = new DevExpress.XtraBars.BarButtonItem();
             this.pause = new DevExpress.XtraBars.BarCheckItem();
@@ -91,11 +91,11 @@ namespace DirectorApp
             this.refresh = new DevExpress.XtraBars.BarButtonItem();
             this.toggleRdpPositionBarItem = new DevExpress.XtraBars.BarButtonItem();
             this.advancedConnectionBarButtonItem = new DevExpress.XtraBars.BarButtonItem();
-            this.advancedConnetionPopupControlContainer = new DevExpress.XtraBars.PopupControlContainer();
+            this.advancedConnectionPopupControlContainer = new DevExpress.XtraBars.PopupControlContainer();
             this.layoutControl2 = new DevExpress.XtraLayout.LayoutControl();
             this.advancedConnectionDisconnectSimpleButton = new DevExpress.XtraEditors.SimpleButton();
             this.advancedConnectionResumeButton = new DevExpress.XtraEditors.SimpleButton();
-            this.connactionSmallImageCollection = new DevExpress.Utils.ImageCollection();
+            this.connectionSmallImageCollection = new DevExpress.Utils.ImageCollection();
             this.advancedConnectionPasswordTextEdit = new DevExpress.XtraEditors.TextEdit();
             this.advancedConnectionUserNameTextEdit = new DevExpress.XtraEditors.TextEdit();
             this.advancedConnectionServerTextEdit = new DevExpress.XtraEditors.TextEdit();
@@ -131,7 +131,7 @@ namespace DirectorApp
             this.ribbonPageGroup18 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup19 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup25 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
-            this.maintainancePage = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.maintenancePage = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.ribbonPageGroup12 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup6 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.ribbonPageGroup22 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
@@ -165,7 +165,7 @@ namespace DirectorApp
             this.mainSplitContainer = new DevExpress.XtraEditors.SplitContainerControl();
             this.logXtraTabControl = new DevExpress.XtraTab.XtraTabControl();
             this.xtraTabPage1 = new DevExpress.XtraTab.XtraTabPage();
-            this.cosoleXtraTabPage = new DevExpress.XtraTab.XtraTabPage();
+            this.consoleXtraTabPage = new DevExpress.XtraTab.XtraTabPage();
             this.consoleAutomationCode = new CommonFormsLib.Controls.AutomationCodeControl();
             this.uploadManagerXtraTabPage = new DevExpress.XtraTab.XtraTabPage();
             this.uploadToolControl = new DirectorApp.ToolControls.UploadToolControl();
@@ -174,11 +174,11 @@ namespace DirectorApp
             ((System.ComponentModel.ISupportInitialize)(this.applicationMenu)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.courseTabSmallImageCollection)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.languageRepository)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.advancedConnetionPopupControlContainer)).BeginInit();
-            this.advancedConnetionPopupControlContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.advancedConnectionPopupControlContainer)).BeginInit();
+            this.advancedConnectionPopupControlContainer.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl2)).BeginInit();
             this.layoutControl2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.connactionSmallImageCollection)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.connectionSmallImageCollection)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.advancedConnectionPasswordTextEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.advancedConnectionUserNameTextEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.advancedConnectionServerTextEdit.Properties)).BeginInit();
@@ -220,7 +220,7 @@ namespace DirectorApp
             ((System.ComponentModel.ISupportInitialize)(this.logXtraTabControl)).BeginInit();
             this.logXtraTabControl.SuspendLayout();
             this.xtraTabPage1.SuspendLayout();
-            this.cosoleXtraTabPage.SuspendLayout();
+            this.consoleXtraTabPage.SuspendLayout();
             this.uploadManagerXtraTabPage.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -251,7 +251,7 @@ namespace DirectorApp
             this.connect,
             this.freeplay,
             this.restartSoftware,
-            this.save1,
+            this.saveContent,
             this.showMacros,
             this.exit,
             this.virtualMachines,
@@ -261,7 +261,7 @@ namespace DirectorApp
             this.addAction,
             this.capture,
             this.preview,
-            this.delete1,
+            this.deleteContent,
             this.showContent,
             this.hud,
             this.hudReset,
@@ -272,18 +272,18 @@ namespace DirectorApp
             this.barButtonItem7,
             this.freezeNmea,
             this.showMemoryElements,
-            this.add2,
+            this.addConfigurationItem,
             this.showParameterValue,
             this.showAutomationElements,
-            this.delete2,
-            this.save2,
-            this.refresh2,
+            this.deleteConfigurationItem,
+            this.saveConfigurationItem,
+            this.refreshConfigurationItems,
             this.refreshUITree,
             this.templates,
             this.authors,
             this.barButtonItem10,
-            this.save3,
-            this.delete3,
+            this.saveMaintenanceItem,
+            this.deleteMaintenanceItem,
             this.cacheCustomUIElement,
             this.console,
             this.play3,
@@ -293,7 +293,7 @@ namespace DirectorApp
             this.recentlyOpenedFiles,
             this.record,
             this.addCourse,
-            this.add3,
+            this.addMaintenanceItem,
             this.chat,
             this.stop,
             this.pause,
@@ -319,7 +319,7 @@ namespace DirectorApp
             this.ribbon.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
             this.coursePage,
             this.configurationPage,
-            this.maintainancePage,
+            this.maintenancePage,
             this.ribbonPage2});
             this.ribbon.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.repositoryItemGridLookUpEdit1,
@@ -511,14 +511,14 @@ namespace DirectorApp
             this.restartSoftware.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
             this.restartSoftware.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.restartSoftware_ItemClick);
             // 
-            // save1
+            // saveContent
             // 
-            this.save1.Caption = "Save";
-            this.save1.Id = 41;
-            this.save1.ImageIndex = 32;
-            this.save1.LargeImageIndex = 4;
-            this.save1.Name = "save1";
-            this.save1.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
+            this.saveContent.Caption = "Save";
+            this.saveContent.Id = 41;
+            this.saveContent.ImageIndex = 32;
+            this.saveContent.LargeImageIndex = 4;
+            this.saveContent.Name = "saveContent";
+            this.saveContent.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
             // 
             // showMacros
             // 
@@ -599,14 +599,14 @@ namespace DirectorApp
             this.preview.ImageIndex = 59;
             this.preview.Name = "preview";
             // 
-            // delete1
+            // deleteContent
             // 
-            this.delete1.Caption = "Delete";
-            this.delete1.Id = 67;
-            this.delete1.ImageIndex = 31;
-            this.delete1.LargeImageIndex = 3;
-            this.delete1.Name = "delete1";
-            this.delete1.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
+            this.deleteContent.Caption = "Delete";
+            this.deleteContent.Id = 67;
+            this.deleteContent.ImageIndex = 31;
+            this.deleteContent.LargeImageIndex = 3;
+            this.deleteContent.Name = "deleteContent";
+            this.deleteContent.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
             // 
             // showContent
             // 
@@ -687,13 +687,13 @@ namespace DirectorApp
             this.showMemoryElements.Name = "showMemoryElements";
             this.showMemoryElements.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.showMemoryElements_ItemClick);
             // 
-            // add2
+            // addConfigurationItem
             // 
-            this.add2.Caption = "Add";
-            this.add2.Id = 91;
-            this.add2.ImageIndex = 6;
-            this.add2.Name = "add2";
-            this.add2.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
+            this.addConfigurationItem.Caption = "Add";
+            this.addConfigurationItem.Id = 91;
+            this.addConfigurationItem.ImageIndex = 6;
+            this.addConfigurationItem.Name = "addConfigurationItem";
+            this.addConfigurationItem.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
             // 
             // showParameterValue
             // 
@@ -711,32 +711,32 @@ namespace DirectorApp
             this.showAutomationElements.Name = "showAutomationElements";
             this.showAutomationElements.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.showTreeElements_ItemClick);
             // 
-            // delete2
+            // deleteConfigurationItem
             // 
-            this.delete2.Caption = "Delete";
-            this.delete2.Id = 99;
-            this.delete2.ImageIndex = 31;
-            this.delete2.LargeImageIndex = 3;
-            this.delete2.Name = "delete2";
-            this.delete2.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
+            this.deleteConfigurationItem.Caption = "Delete";
+            this.deleteConfigurationItem.Id = 99;
+            this.deleteConfigurationItem.ImageIndex = 31;
+            this.deleteConfigurationItem.LargeImageIndex = 3;
+            this.deleteConfigurationItem.Name = "deleteConfigurationItem";
+            this.deleteConfigurationItem.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
             // 
-            // save2
+            // saveConfigurationItem
             // 
-            this.save2.Caption = "Save";
-            this.save2.Id = 101;
-            this.save2.ImageIndex = 32;
-            this.save2.LargeImageIndex = 4;
-            this.save2.Name = "save2";
-            this.save2.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
+            this.saveConfigurationItem.Caption = "Save";
+            this.saveConfigurationItem.Id = 101;
+            this.saveConfigurationItem.ImageIndex = 32;
+            this.saveConfigurationItem.LargeImageIndex = 4;
+            this.saveConfigurationItem.Name = "saveConfigurationItem";
+            this.saveConfigurationItem.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
             // 
-            // refresh2
+            // refreshConfigurationItems
             // 
-            this.refresh2.Caption = "Refresh";
-            this.refresh2.Id = 102;
-            this.refresh2.LargeImageIndex = 17;
-            this.refresh2.Name = "refresh2";
-            this.refresh2.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
-            this.refresh2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.refresh2_ItemClick);
+            this.refreshConfigurationItems.Caption = "Refresh";
+            this.refreshConfigurationItems.Id = 102;
+            this.refreshConfigurationItems.LargeImageIndex = 17;
+            this.refreshConfigurationItems.Name = "refreshConfigurationItems";
+            this.refreshConfigurationItems.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
+            this.refreshConfigurationItems.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.refreshConfigurationItems_ItemClick);
             // 
             // refreshUITree
             // 
@@ -770,21 +770,21 @@ namespace DirectorApp
             this.barButtonItem10.Name = "barButtonItem10";
             this.barButtonItem10.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
             // 
-            // save3
+            // saveMaintenanceItem
             // 
-            this.save3.Caption = "Save";
-            this.save3.Id = 109;
-            this.save3.LargeImageIndex = 4;
-            this.save3.Name = "save3";
-            this.save3.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
+            this.saveMaintenanceItem.Caption = "Save";
+            this.saveMaintenanceItem.Id = 109;
+            this.saveMaintenanceItem.LargeImageIndex = 4;
+            this.saveMaintenanceItem.Name = "saveMaintenanceItem";
+            this.saveMaintenanceItem.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
             // 
-            // delete3
+            // deleteMaintenanceItem
             // 
-            this.delete3.Caption = "Delete";
-            this.delete3.Id = 110;
-            this.delete3.LargeImageIndex = 3;
-            this.delete3.Name = "delete3";
-            this.delete3.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
+            this.deleteMaintenanceItem.Caption = "Delete";
+            this.deleteMaintenanceItem.Id = 110;
+            this.deleteMaintenanceItem.LargeImageIndex = 3;
+            this.deleteMaintenanceItem.Name = "deleteMaintenanceItem";
+            this.deleteMaintenanceItem.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
             // 
             // cacheCustomUIElement
             // 
@@ -855,13 +855,13 @@ namespace DirectorApp
             this.addCourse.Id = 125;
             this.addCourse.Name = "addCourse";
             // 
-            // add3
+            // addMaintenanceItem
             // 
-            this.add3.Caption = "Add";
-            this.add3.Id = 126;
-            this.add3.LargeImageIndex = 19;
-            this.add3.Name = "add3";
-            this.add3.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
+            this.addMaintenanceItem.Caption = "Add";
+            this.addMaintenanceItem.Id = 126;
+            this.addMaintenanceItem.LargeImageIndex = 19;
+            this.addMaintenanceItem.Name = "addMaintenanceItem";
+            this.addMaintenanceItem.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
             // 
             // chat
             // 
@@ -989,21 +989,21 @@ namespace DirectorApp
             this.advancedConnectionBarButtonItem.ActAsDropDown = true;
             this.advancedConnectionBarButtonItem.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
             this.advancedConnectionBarButtonItem.Caption = "Advanced";
-            this.advancedConnectionBarButtonItem.DropDownControl = this.advancedConnetionPopupControlContainer;
+            this.advancedConnectionBarButtonItem.DropDownControl = this.advancedConnectionPopupControlContainer;
             this.advancedConnectionBarButtonItem.Id = 159;
             this.advancedConnectionBarButtonItem.ImageIndex = 6;
             this.advancedConnectionBarButtonItem.Name = "advancedConnectionBarButtonItem";
             // 
-            // advancedConnetionPopupControlContainer
+            // advancedConnectionPopupControlContainer
             // 
-            this.advancedConnetionPopupControlContainer.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.advancedConnetionPopupControlContainer.Controls.Add(this.layoutControl2);
-            this.advancedConnetionPopupControlContainer.Location = new System.Drawing.Point(220, 6);
-            this.advancedConnetionPopupControlContainer.Name = "advancedConnetionPopupControlContainer";
-            this.advancedConnetionPopupControlContainer.Ribbon = this.ribbon;
-            this.advancedConnetionPopupControlContainer.Size = new System.Drawing.Size(357, 118);
-            this.advancedConnetionPopupControlContainer.TabIndex = 13;
-            this.advancedConnetionPopupControlContainer.Visible = false;
+            this.advancedConnectionPopupControlContainer.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.advancedConnectionPopupControlContainer.Controls.Add(this.layoutControl2);
+            this.advancedConnectionPopupControlContainer.Location = new System.Drawing.Point(220, 6);
+            this.advancedConnectionPopupControlContainer.Name = "advancedConnectionPopupControlContainer";
+            this.advancedConnectionPopupControlContainer.Ribbon = this.ribbon;
+            this.advancedConnectionPopupControlContainer.Size = new System.Drawing.Size(357, 118);
+            this.advancedConnectionPopupControlContainer.TabIndex = 13;
+            this.advancedConnectionPopupControlContainer.Visible = false;
             // 
             // layoutControl2
             // 
@@ -1035,7 +1035,7 @@ namespace DirectorApp
             // advancedConnectionResumeButton
             // 
             this.advancedConnectionResumeButton.ImageIndex = 3;
-            this.advancedConnectionResumeButton.ImageList = this.connactionSmallImageCollection;
+            this.advancedConnectionResumeButton.ImageList = this.connectionSmallImageCollection;
             this.advancedConnectionResumeButton.Location = new System.Drawing.Point(12, 84);
             this.advancedConnectionResumeButton.Name = "advancedConnectionResumeButton";
             this.advancedConnectionResumeButton.Size = new System.Drawing.Size(102, 22);
@@ -1044,13 +1044,13 @@ namespace DirectorApp
             this.advancedConnectionResumeButton.Text = "Resume";
             this.advancedConnectionResumeButton.Click += new System.EventHandler(this.advancedConnectionResumeButton_Click);
             // 
-            // connactionSmallImageCollection
+            // connectionSmallImageCollection
             // 
-            this.connactionSmallImageCollection.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("connactionSmallImageCollection.ImageStream")));
-            this.connactionSmallImageCollection.Images.SetKeyName(0, "109_AllAnnotations_donotenter.png");
-            this.connactionSmallImageCollection.Images.SetKeyName(1, "112_RefreshArrow_Blue_32x32.png");
-            this.connactionSmallImageCollection.Images.SetKeyName(2, "ArrowsHorizontal24x24.png");
-            this.connactionSmallImageCollection.Images.SetKeyName(3, "clock.png");
+            this.connectionSmallImageCollection.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("connectionSmallImageCollection.ImageStream")));
+            this.connectionSmallImageCollection.Images.SetKeyName(0, "109_AllAnnotations_donotenter.png");
+            this.connectionSmallImageCollection.Images.SetKeyName(1, "112_RefreshArrow_Blue_32x32.png");
+            this.connectionSmallImageCollection.Images.SetKeyName(2, "ArrowsHorizontal24x24.png");
+            this.connectionSmallImageCollection.Images.SetKeyName(3, "clock.png");
             // 
             // advancedConnectionPasswordTextEdit
             // 
@@ -1083,7 +1083,7 @@ namespace DirectorApp
             // advancedConnectionAbortButton
             // 
             this.advancedConnectionAbortButton.ImageIndex = 0;
-            this.advancedConnectionAbortButton.ImageList = this.connactionSmallImageCollection;
+            this.advancedConnectionAbortButton.ImageList = this.connectionSmallImageCollection;
             this.advancedConnectionAbortButton.Location = new System.Drawing.Point(247, 84);
             this.advancedConnectionAbortButton.Name = "advancedConnectionAbortButton";
             this.advancedConnectionAbortButton.Size = new System.Drawing.Size(98, 22);
@@ -1269,13 +1269,13 @@ namespace DirectorApp
             // 
             // ribbonPageGroup29
             // 
-            this.ribbonPageGroup29.ItemLinks.Add(this.save1);
+            this.ribbonPageGroup29.ItemLinks.Add(this.saveContent);
             this.ribbonPageGroup29.Name = "ribbonPageGroup29";
             this.ribbonPageGroup29.ShowCaptionButton = false;
             // 
             // ribbonPageGroup15
             // 
-            this.ribbonPageGroup15.ItemLinks.Add(this.delete1);
+            this.ribbonPageGroup15.ItemLinks.Add(this.deleteContent);
             this.ribbonPageGroup15.Name = "ribbonPageGroup15";
             this.ribbonPageGroup15.ShowCaptionButton = false;
             // 
@@ -1397,33 +1397,33 @@ namespace DirectorApp
             // 
             // ribbonPageGroup20
             // 
-            this.ribbonPageGroup20.ItemLinks.Add(this.save2);
+            this.ribbonPageGroup20.ItemLinks.Add(this.saveConfigurationItem);
             this.ribbonPageGroup20.Name = "ribbonPageGroup20";
             this.ribbonPageGroup20.ShowCaptionButton = false;
             // 
             // ribbonPageGroup18
             // 
-            this.ribbonPageGroup18.ItemLinks.Add(this.add2);
+            this.ribbonPageGroup18.ItemLinks.Add(this.addConfigurationItem);
             this.ribbonPageGroup18.Name = "ribbonPageGroup18";
             this.ribbonPageGroup18.ShowCaptionButton = false;
             // 
             // ribbonPageGroup19
             // 
-            this.ribbonPageGroup19.ItemLinks.Add(this.delete2);
+            this.ribbonPageGroup19.ItemLinks.Add(this.deleteConfigurationItem);
             this.ribbonPageGroup19.Name = "ribbonPageGroup19";
             this.ribbonPageGroup19.ShowCaptionButton = false;
             // 
             // ribbonPageGroup25
             // 
             this.ribbonPageGroup25.ItemLinks.Add(this.showParameterValue);
-            this.ribbonPageGroup25.ItemLinks.Add(this.refresh2);
+            this.ribbonPageGroup25.ItemLinks.Add(this.refreshConfigurationItems);
             this.ribbonPageGroup25.ItemLinks.Add(this.cacheCustomUIElement);
             this.ribbonPageGroup25.Name = "ribbonPageGroup25";
             this.ribbonPageGroup25.ShowCaptionButton = false;
             // 
-            // maintainancePage
+            // maintenancePage
             // 
-            this.maintainancePage.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
+            this.maintenancePage.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
             this.ribbonPageGroup12,
             this.ribbonPageGroup6,
             this.ribbonPageGroup22,
@@ -1431,9 +1431,9 @@ namespace DirectorApp
             this.ribbonPageGroup23,
             this.ribbonPageGroup4,
             this.ribbonPageGroup24});
-            this.maintainancePage.Name = "maintainancePage";
-            this.maintainancePage.Text = "Maintainance";
-            this.maintainancePage.Visible = false;
+            this.maintenancePage.Name = "maintenancePage";
+            this.maintenancePage.Text = "Maintainance";
+            this.maintenancePage.Visible = false;
             // 
             // ribbonPageGroup12
             // 
@@ -1467,19 +1467,19 @@ namespace DirectorApp
             // 
             // ribbonPageGroup23
             // 
-            this.ribbonPageGroup23.ItemLinks.Add(this.save3);
+            this.ribbonPageGroup23.ItemLinks.Add(this.saveMaintenanceItem);
             this.ribbonPageGroup23.Name = "ribbonPageGroup23";
             this.ribbonPageGroup23.ShowCaptionButton = false;
             // 
             // ribbonPageGroup4
             // 
-            this.ribbonPageGroup4.ItemLinks.Add(this.add3);
+            this.ribbonPageGroup4.ItemLinks.Add(this.addMaintenanceItem);
             this.ribbonPageGroup4.Name = "ribbonPageGroup4";
             this.ribbonPageGroup4.ShowCaptionButton = false;
             // 
             // ribbonPageGroup24
             // 
-            this.ribbonPageGroup24.ItemLinks.Add(this.delete3);
+            this.ribbonPageGroup24.ItemLinks.Add(this.deleteMaintenanceItem);
             this.ribbonPageGroup24.Name = "ribbonPageGroup24";
             this.ribbonPageGroup24.ShowCaptionButton = false;
             // 
@@ -1582,7 +1582,7 @@ namespace DirectorApp
             // 
             // mainPanel
             // 
-            this.mainPanel.Controls.Add(this.advancedConnetionPopupControlContainer);
+            this.mainPanel.Controls.Add(this.advancedConnectionPopupControlContainer);
             this.mainPanel.Controls.Add(this.recentlyFilesPopup);
             this.mainPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mainPanel.Location = new System.Drawing.Point(0, 0);
@@ -1725,7 +1725,7 @@ namespace DirectorApp
             this.logXtraTabControl.TabIndex = 7;
             this.logXtraTabControl.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
             this.xtraTabPage1,
-            this.cosoleXtraTabPage,
+            this.consoleXtraTabPage,
             this.uploadManagerXtraTabPage});
             // 
             // xtraTabPage1
@@ -1735,12 +1735,12 @@ namespace DirectorApp
             this.xtraTabPage1.Size = new System.Drawing.Size(1479, 120);
             this.xtraTabPage1.Text = "Log Output";
             // 
-            // cosoleXtraTabPage
+            // consoleXtraTabPage
             // 
-            this.cosoleXtraTabPage.Controls.Add(this.consoleAutomationCode);
-            this.cosoleXtraTabPage.Name = "cosoleXtraTabPage";
-            this.cosoleXtraTabPage.Size = new System.Drawing.Size(1479, 120);
-            this.cosoleXtraTabPage.Text = "Console";
+            this.consoleXtraTabPage.Controls.Add(this.consoleAutomationCode);
+            this.consoleXtraTabPage.Name = "consoleXtraTabPage";
+            this.consoleXtraTabPage.Size = new System.Drawing.Size(1479, 120);
+            this.consoleXtraTabPage.Text = "Console";
             // 
             // consoleAutomationCode
             // 
@@ -1791,11 +1791,11 @@ namespace DirectorApp
             ((System.ComponentModel.ISupportInitialize)(this.applicationMenu)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.courseTabSmallImageCollection)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.languageRepository)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.advancedConnetionPopupControlContainer)).EndInit();
-            this.advancedConnetionPopupControlContainer.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.advancedConnectionPopupControlContainer)).EndInit();
+            this.advancedConnectionPopupControlContainer.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl2)).EndInit();
             this.layoutControl2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.connactionSmallImageCollection)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.connectionSmallImageCollection)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.advancedConnectionPasswordTextEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.advancedConnectionUserNameTextEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.advancedConnectionServerTextEdit.Properties)).EndInit();
@@ -1837,7 +1837,7 @@ namespace DirectorApp
             ((System.ComponentModel.ISupportInitialize)(this.logXtraTabControl)).EndInit();
             this.logXtraTabControl.ResumeLayout(false);
             this.xtraTabPage1.ResumeLayout(false);
-            this.cosoleXtraTabPage.ResumeLayout(false);
+            this.consoleXtraTabPage.ResumeLayout(false);
             this.uploadManagerXtraTabPage.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -1882,7 +1882,7 @@ namespace DirectorApp
         private DevExpress.XtraGrid.Views.Grid.GridView repositoryItemGridLookUpEdit2View;
         private DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit repositoryItemPopupContainerEdit1;
         private DevExpress.XtraEditors.SplitContainerControl mainSplitContainer;
-        public DevExpress.XtraBars.BarButtonItem save1;
+        public DevExpress.XtraBars.BarButtonItem saveContent;
         private DevExpress.XtraBars.BarButtonItem showMacros;
         private DevExpress.XtraBars.BarButtonItem exit;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup11;
@@ -1898,7 +1898,7 @@ namespace DirectorApp
         public DevExpress.XtraBars.BarButtonItem preview;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup16;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup15;
-        public DevExpress.XtraBars.BarButtonItem delete1;
+        public DevExpress.XtraBars.BarButtonItem deleteContent;
         private DevExpress.XtraBars.BarButtonItem showContent;
         private DevExpress.XtraBars.BarCheckItem hud;
         private DevExpress.XtraBars.BarButtonItem hudReset;
@@ -1912,7 +1912,7 @@ namespace DirectorApp
         private DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit repositoryItemPopupContainerEdit2;
         private DevExpress.XtraBars.BarCheckItem freezeNmea;
         private DevExpress.XtraBars.BarButtonItem showMemoryElements;
-        public DevExpress.XtraBars.BarButtonItem add2;
+        public DevExpress.XtraBars.BarButtonItem addConfigurationItem;
         public DevExpress.XtraBars.BarButtonItem showParameterValue;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup9;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup18;
@@ -1920,8 +1920,8 @@ namespace DirectorApp
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup19;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup20;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup5;
-        public DevExpress.XtraBars.BarButtonItem save2;
-        private DevExpress.XtraBars.Ribbon.RibbonPage maintainancePage;
+        public DevExpress.XtraBars.BarButtonItem saveConfigurationItem;
+        private DevExpress.XtraBars.Ribbon.RibbonPage maintenancePage;
         private DevExpress.XtraBars.BarButtonItem refreshUITree;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup6;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup12;
@@ -1931,12 +1931,12 @@ namespace DirectorApp
         private DevExpress.XtraBars.BarButtonItem authors;
         private DevExpress.XtraBars.BarButtonItem barButtonItem10;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup22;
-        public DevExpress.XtraBars.BarButtonItem delete2;
+        public DevExpress.XtraBars.BarButtonItem deleteConfigurationItem;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup23;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup24;
-        public DevExpress.XtraBars.BarButtonItem save3;
-        public DevExpress.XtraBars.BarButtonItem delete3;
-        public DevExpress.XtraBars.BarButtonItem refresh2;
+        public DevExpress.XtraBars.BarButtonItem saveMaintenanceItem;
+        public DevExpress.XtraBars.BarButtonItem deleteMaintenanceItem;
+        public DevExpress.XtraBars.BarButtonItem refreshConfigurationItems;
         public DevExpress.XtraBars.BarButtonItem cacheCustomUIElement;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup25;
         private DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit repositoryItemPopupContainerEdit4;
@@ -1958,7 +1958,7 @@ namespace DirectorApp
         public DevExpress.XtraBars.BarCheckItem audio;
         private DevExpress.XtraBars.BarButtonItem barButtonItem8;
         private DevExpress.XtraBars.BarButtonItem publisher;
-        public DevExpress.XtraBars.BarButtonItem add3;
+        public DevExpress.XtraBars.BarButtonItem addMaintenanceItem;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup29;
         public DevExpress.XtraBars.BarButtonItem addLocale;
         private DevExpress.XtraBars.BarButtonItem logMessages;
@@ -1977,7 +1977,7 @@ namespace DirectorApp
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
         private DevExpress.XtraTab.XtraTabControl logXtraTabControl;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage1;
-        private DevExpress.XtraTab.XtraTabPage cosoleXtraTabPage;
+        private DevExpress.XtraTab.XtraTabPage consoleXtraTabPage;
         private CommonFormsLib.Controls.AutomationCodeControl consoleAutomationCode;
         private DevExpress.XtraBars.BarButtonItem toggleRdpPositionBarItem;
         private DevExpress.XtraLayout.LayoutControl layoutControl2;
@@ -1995,11 +1995,11 @@ namespace DirectorApp
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
         private DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit repositoryItemPopupContainerEdit5;
         private DevExpress.XtraBars.BarButtonItem advancedConnectionBarButtonItem;
-        private DevExpress.XtraBars.PopupControlContainer advancedConnetionPopupControlContainer;
+        private DevExpress.XtraBars.PopupControlContainer advancedConnectionPopupControlContainer;
         private DevExpress.XtraEditors.SimpleButton advancedConnectionResumeButton;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem9;
         private DevExpress.Utils.ImageCollection courseTabSmallImageCollection;
-        private DevExpress.Utils.ImageCollection connactionSmallImageCollection;
+        private DevExpress.Utils.ImageCollection connectionSmallImageCollection;
         private DevExpress.Utils.ImageCollection connectionLargeImageCollection;
         private DevExpress.Utils.ImageCollection courseTabLargeImageCollection;
         private DevExpress.XtraTab.XtraTabPage uploadManagerXtraTabPage;

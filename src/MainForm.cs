@@ -198,12 +198,12 @@ namespace DirectorApp
             if (CurrentUser.Author.IsAdmin)
             {
                 Log.Debug("Author is an Admin, enable Maintenace Tab");
-                maintainancePage.Visible = true;
+                maintenancePage.Visible = true;
                 configurationPage.Visible = true;
             }
             else
             {
-                maintainancePage.Visible = false;
+                maintenancePage.Visible = false;
                 configurationPage.Visible = false;
             }
 
@@ -352,21 +352,21 @@ namespace DirectorApp
             addInstruction.Enabled = false;
             addExercise.Enabled = false;
             addAction.Enabled = false;
-            delete1.Enabled = false;
+            deleteContent.Enabled = false;
             export.Enabled = false;
             detailedExport.Enabled = false;
-            save1.Enabled = false;
+            saveContent.Enabled = false;
             showParameterValue.Enabled = false;
 
-            add2.Enabled = false;
-            save2.Enabled = false;
-            save3.Enabled = false;
-            delete2.Enabled = false;
-            delete3.Enabled = false;
+            addConfigurationItem.Enabled = false;
+            saveConfigurationItem.Enabled = false;
+            saveMaintenanceItem.Enabled = false;
+            deleteConfigurationItem.Enabled = false;
+            deleteMaintenanceItem.Enabled = false;
 
             language.Enabled = false;
             preview.Enabled = false;
-            refresh2.Enabled = false;
+            refreshConfigurationItems.Enabled = false;
             cacheCustomUIElement.Enabled = false;
             addLocale.Enabled = false;
             // Playback buttons are enabled only while a Connection exists and reports IsConnected.
@@ -744,7 +744,7 @@ namespace DirectorApp
         {
             Log.Debug("Advanced Connection Abort Button Command invoked");
 
-            advancedConnetionPopupControlContainer.HidePopup();
+            advancedConnectionPopupControlContainer.HidePopup();
 
         }
 
@@ -873,7 +873,7 @@ namespace DirectorApp
                 Log.Debug(String.Format("Screen '{0}' is primary screen", primaryScreen.DeviceName));
                 if (!standardLayout)
                 {
-                    Log.Debug(String.Format("The Screen Layout is non standard, exchange scrrens"));
+                    Log.Debug("The Screen Layout is non standard, exchange scrrens");
                     Screen temp = primaryScreen;
                     primaryScreen = secondaryScreen;
                     secondaryScreen = temp;
@@ -892,13 +892,13 @@ namespace DirectorApp
             screenHeight = secondaryScreen.Bounds.Height;
             screenWidth = secondaryScreen.Bounds.Width;
 
-            Log.Debug(String.Format("Adjust Director Form size, is it really nesessary?!"));
+            Log.Debug("Adjust Director Form size, is it really nesessary?!");
             Width = width;
             Height = height;
             StageWindow.Width = 100;
             StageWindow.Height = 100;
 
-            Log.Trace(string.Format("Move windows to the designated screens"));
+            Log.Trace("Move windows to the designated screens");
             Sfb.Shared.Forms.Forms.MoveWindowToMonitor(primaryScreen, this.Handle, primaryScreen.WorkingArea);
             // EnsureHandle creates the native window handle even if the WPF window has not been
             // shown yet, so the stage can be moved before it appears.
@@ -1198,7 +1198,7 @@ namespace DirectorApp
             ChangeMenu(new ConsoleControl { Dock = DockStyle.Fill, Height = Height, Width = Width });
         }
 
-        private void refresh2_ItemClick(object sender, ItemClickEventArgs e)
+        private void refreshConfigurationItems_ItemClick(object sender, ItemClickEventArgs e)
         {
         }
 

@@ -75,7 +75,7 @@ namespace DirectorApp.Controls
             MainForm.Instance.addInstruction.ItemClick += addInstruction_ItemClick;
             MainForm.Instance.addExercise.ItemClick += addExercise_ItemClick;
             MainForm.Instance.addAction.ItemClick += addAction_ItemClick;
-            MainForm.Instance.delete1.ItemClick += delete_ItemClick;
+            MainForm.Instance.deleteContent.ItemClick += delete_ItemClick;
 
             LoadTree();
         }
@@ -94,7 +94,7 @@ namespace DirectorApp.Controls
                 MainForm.Instance.addInstruction.ItemClick -= addInstruction_ItemClick;
                 MainForm.Instance.addExercise.ItemClick -= addExercise_ItemClick;
                 MainForm.Instance.addAction.ItemClick -= addAction_ItemClick;
-                MainForm.Instance.delete1.ItemClick -= delete_ItemClick;
+                MainForm.Instance.deleteContent.ItemClick -= delete_ItemClick;
                 CloseEditor(false);
             }
             base.Dispose(disposing);
@@ -115,8 +115,8 @@ namespace DirectorApp.Controls
             MainForm.Instance.addInstruction.Enabled = type == TreeWorker.TOPIC_TYPE;
             MainForm.Instance.addExercise.Enabled = type == TreeWorker.TOPIC_TYPE;
             MainForm.Instance.addAction.Enabled = type == TreeWorker.STEP_TYPE;
-            MainForm.Instance.delete1.Enabled = type != null && type != TreeWorker.COURSE_TYPE;
-            MainForm.Instance.save1.Enabled = editor != null;
+            MainForm.Instance.deleteContent.Enabled = type != null && type != TreeWorker.COURSE_TYPE;
+            MainForm.Instance.saveContent.Enabled = editor != null;
             MainForm.Instance.language.Enabled = editor != null;
         }
 
@@ -135,7 +135,7 @@ namespace DirectorApp.Controls
                 editorNode = node;
                 editor = new EditStepControl((int) node.GetValue(TreeWorker.COLUMN_NAME_OID));
                 contentPanel.Controls.Add(editor);
-                MainForm.Instance.save1.ItemClick += save1_ItemClick;
+                MainForm.Instance.saveContent.ItemClick += save1_ItemClick;
             }
             UpdateButtons();
         }
@@ -152,7 +152,7 @@ namespace DirectorApp.Controls
         {
             if (editor == null) return;
             if (save) editor.SaveControl();
-            MainForm.Instance.save1.ItemClick -= save1_ItemClick;
+            MainForm.Instance.saveContent.ItemClick -= save1_ItemClick;
             contentPanel.Controls.Remove(editor);
             editor.Dispose();
             editor = null;

@@ -336,13 +336,13 @@ namespace DirectorApp.Controls
                 CourseManagerControl.ContentInfo.name.Text = Step.ContentName;
                 CourseManagerControl.ContentInfo.createdByAuthor.Text = Step.CreatedByUserAtDate;
                 CourseManagerControl.ContentInfo.lastModifiedByAuthor.Text = Step.LastModifiedByUserAtDate;
-                MainForm.Instance.save1.Enabled = true;
+                MainForm.Instance.saveContent.Enabled = true;
                 MainForm.Instance.language.Enabled = true;
-                MainForm.Instance.delete1.Enabled = true;
+                MainForm.Instance.deleteContent.Enabled = true;
                 MainForm.Instance.addAction.Enabled = true;
 
                 MainForm.Instance.language.EditValueChanged += new EventHandler(language_EditValueChanged);
-                MainForm.Instance.save1.ItemClick += new ItemClickEventHandler(save_ItemClick);
+                MainForm.Instance.saveContent.ItemClick += new ItemClickEventHandler(save_ItemClick);
 
                 // Reload from the database before the language content and anchor buttons read
                 // from Step.
@@ -360,15 +360,15 @@ namespace DirectorApp.Controls
             }
             else
             {
-                MainForm.Instance.save1.Enabled = false;
+                MainForm.Instance.saveContent.Enabled = false;
                 MainForm.Instance.language.Enabled = false;
-                MainForm.Instance.delete1.Enabled = false;
+                MainForm.Instance.deleteContent.Enabled = false;
                 MainForm.Instance.addAction.Enabled = false;
 
                 // A new delegate to the same method on the same instance compares equal, so this
                 // removes the handler added on attach.
                 MainForm.Instance.language.EditValueChanged -= new EventHandler(language_EditValueChanged);
-                MainForm.Instance.save1.ItemClick -= new ItemClickEventHandler(save_ItemClick);
+                MainForm.Instance.saveContent.ItemClick -= new ItemClickEventHandler(save_ItemClick);
             }
         }
 

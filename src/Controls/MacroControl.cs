@@ -64,9 +64,9 @@ namespace DirectorApp.Controls
             parameter.Enabled = false;
             command.Enabled = false;
             automationCode.Course = MainForm.Instance.Course;
-            MainForm.Instance.add2.Enabled = true;
-            MainForm.Instance.add2.ItemClick += addMacro_ItemClick;
-            MainForm.Instance.delete2.ItemClick += delete_ItemClick;
+            MainForm.Instance.addConfigurationItem.Enabled = true;
+            MainForm.Instance.addConfigurationItem.ItemClick += addMacro_ItemClick;
+            MainForm.Instance.deleteConfigurationItem.ItemClick += delete_ItemClick;
         }
 
         /// <summary>
@@ -75,9 +75,9 @@ namespace DirectorApp.Controls
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            MainForm.Instance.add2.ItemClick -= addMacro_ItemClick;
-            MainForm.Instance.save2.ItemClick -= save_ItemClick;
-            MainForm.Instance.delete2.ItemClick -= delete_ItemClick;
+            MainForm.Instance.addConfigurationItem.ItemClick -= addMacro_ItemClick;
+            MainForm.Instance.saveConfigurationItem.ItemClick -= save_ItemClick;
+            MainForm.Instance.deleteConfigurationItem.ItemClick -= delete_ItemClick;
         
             if (disposing && (components != null)) components.Dispose();
             base.Dispose(disposing);
@@ -107,7 +107,7 @@ namespace DirectorApp.Controls
             // int.MinValue is the grid's invalid handle, which means no row has focus.
             if (view.FocusedRowHandle == int.MinValue) return;
 
-            MainForm.Instance.delete2.Enabled = true;
+            MainForm.Instance.deleteConfigurationItem.Enabled = true;
             
             macro = view.GetRow(hitInfo.RowHandle) as Macro;
             // Re-reads the macro from the database so the editors show stored values rather than
@@ -125,17 +125,17 @@ namespace DirectorApp.Controls
 
             // Subscribes only when save is off, so repeated double-clicks don't attach the handler
             // twice.
-            if (!MainForm.Instance.save2.Enabled)
+            if (!MainForm.Instance.saveConfigurationItem.Enabled)
             {
-                MainForm.Instance.save2.Enabled = true;
-                MainForm.Instance.save2.ItemClick += save_ItemClick;
+                MainForm.Instance.saveConfigurationItem.Enabled = true;
+                MainForm.Instance.saveConfigurationItem.ItemClick += save_ItemClick;
             }
-            // delete2 was already enabled a few lines up, so this branch is never entered. The
+            // deleteConfigurationItem was already enabled a few lines up, so this branch is never entered. The
             // constructor is the only place that subscribes delete.
-            if (!MainForm.Instance.delete2.Enabled)
+            if (!MainForm.Instance.deleteConfigurationItem.Enabled)
             {
-                MainForm.Instance.delete2.Enabled = true;
-                MainForm.Instance.delete2.ItemClick += delete_ItemClick;
+                MainForm.Instance.deleteConfigurationItem.Enabled = true;
+                MainForm.Instance.deleteConfigurationItem.ItemClick += delete_ItemClick;
             }
 
         }
@@ -155,10 +155,10 @@ namespace DirectorApp.Controls
             command.Text = "";
             parameter.Text = "";
             parameter.Enabled = false;
-            MainForm.Instance.save2.Enabled = false;
+            MainForm.Instance.saveConfigurationItem.Enabled = false;
             // The next double-click subscribes save again.
-            MainForm.Instance.save2.ItemClick -= save_ItemClick;
-            MainForm.Instance.delete2.Enabled = false;
+            MainForm.Instance.saveConfigurationItem.ItemClick -= save_ItemClick;
+            MainForm.Instance.deleteConfigurationItem.Enabled = false;
 
             macro.Delete();
             XpoHelper.Instance.CommitChanges();

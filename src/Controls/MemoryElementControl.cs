@@ -5,13 +5,13 @@ using PersistenceModel.Management.Software;
 namespace DirectorApp.Controls
 {
     /// <summary>
-    /// The memory elements of the current course's software product (add2, save2, delete2).
+    /// The memory elements of the current course's software product (addConfigurationItem, saveConfigurationItem, deleteConfigurationItem).
     /// </summary>
     public class MemoryElementControl : ObjectGridControl
     {
         public MemoryElementControl()
             : base(typeof(MemoryElement), new BinaryOperator("SoftwareProduct", MainForm.Instance.Course.SoftwareProduct),
-                MainForm.Instance.add2, MainForm.Instance.save2, MainForm.Instance.delete2, "Name", "Value")
+                MainForm.Instance.addConfigurationItem, MainForm.Instance.saveConfigurationItem, MainForm.Instance.deleteConfigurationItem, "Name", "Value")
         {
         }
 

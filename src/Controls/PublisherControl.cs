@@ -4,12 +4,12 @@ using PersistenceModel.Management.MasterData;
 namespace DirectorApp.Controls
 {
     /// <summary>
-    /// The stored publishers (Maintainance page: add3, save3, delete3).
+    /// The stored publishers (Maintainance page: addMaintenanceItem, saveMaintenanceItem, deleteMaintenanceItem).
     /// </summary>
     public class PublisherControl : ObjectGridControl
     {
         public PublisherControl()
-            : base(typeof(Publisher), null, MainForm.Instance.add3, MainForm.Instance.save3, MainForm.Instance.delete3, "Oid", "Name")
+            : base(typeof(Publisher), null, MainForm.Instance.addMaintenanceItem, MainForm.Instance.saveMaintenanceItem, MainForm.Instance.deleteMaintenanceItem, "Oid", "Name")
         {
         }
 

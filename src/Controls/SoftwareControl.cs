@@ -4,12 +4,12 @@ using PersistenceModel.Management.Software;
 namespace DirectorApp.Controls
 {
     /// <summary>
-    /// The stored software products (Maintainance page: add3, save3, delete3).
+    /// The stored software products (Maintainance page: addMaintenanceItem, saveMaintenanceItem, deleteMaintenanceItem).
     /// </summary>
     public class SoftwareControl : ObjectGridControl
     {
         public SoftwareControl()
-            : base(typeof(SoftwareProduct), null, MainForm.Instance.add3, MainForm.Instance.save3, MainForm.Instance.delete3,
+            : base(typeof(SoftwareProduct), null, MainForm.Instance.addMaintenanceItem, MainForm.Instance.saveMaintenanceItem, MainForm.Instance.deleteMaintenanceItem,
                 "Title", "Version", "FullTitle", "ProcessName", "ProcessStart", "WorkingDir", "ExecutablePath",
                 "ColorDepth", "DesktopWidth", "DesktopHeight", "Fullscreen")
         {

@@ -4,12 +4,12 @@ using PersistenceModel.Management.Software;
 namespace DirectorApp.Controls
 {
     /// <summary>
-    /// The stored templates (Maintainance page: add3, save3, delete3).
+    /// The stored templates (Maintainance page: addMaintenanceItem, saveMaintenanceItem, deleteMaintenanceItem).
     /// </summary>
     public class TemplateControl : ObjectGridControl
     {
         public TemplateControl()
-            : base(typeof(Template), null, MainForm.Instance.add3, MainForm.Instance.save3, MainForm.Instance.delete3, "Oid", "Name")
+            : base(typeof(Template), null, MainForm.Instance.addMaintenanceItem, MainForm.Instance.saveMaintenanceItem, MainForm.Instance.deleteMaintenanceItem, "Oid", "Name")
         {
         }
 

@@ -10,8 +10,8 @@ namespace DirectorApp.Controls
 {
     /// <summary>
     /// The tree of UI elements under the UIElementRoot of the current course's software product:
-    /// add2 adds a child to the focused element (or the root), delete2 deletes the focused element,
-    /// save2 commits the names edited in the tree.
+    /// addConfigurationItem adds a child to the focused element (or the root), deleteConfigurationItem deletes the focused element,
+    /// saveConfigurationItem commits the names edited in the tree.
     /// </summary>
     public class TreeElementControl : XtraUserControl
     {
@@ -32,19 +32,19 @@ namespace DirectorApp.Controls
                 treeList.ExpandAll();
             }
 
-            MainForm.Instance.add2.Enabled = MainForm.Instance.save2.Enabled = MainForm.Instance.delete2.Enabled = product != null;
-            MainForm.Instance.add2.ItemClick += add_ItemClick;
-            MainForm.Instance.save2.ItemClick += save_ItemClick;
-            MainForm.Instance.delete2.ItemClick += delete_ItemClick;
+            MainForm.Instance.addConfigurationItem.Enabled = MainForm.Instance.saveConfigurationItem.Enabled = MainForm.Instance.deleteConfigurationItem.Enabled = product != null;
+            MainForm.Instance.addConfigurationItem.ItemClick += add_ItemClick;
+            MainForm.Instance.saveConfigurationItem.ItemClick += save_ItemClick;
+            MainForm.Instance.deleteConfigurationItem.ItemClick += delete_ItemClick;
         }
 
         protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
-                MainForm.Instance.add2.ItemClick -= add_ItemClick;
-                MainForm.Instance.save2.ItemClick -= save_ItemClick;
-                MainForm.Instance.delete2.ItemClick -= delete_ItemClick;
+                MainForm.Instance.addConfigurationItem.ItemClick -= add_ItemClick;
+                MainForm.Instance.saveConfigurationItem.ItemClick -= save_ItemClick;
+                MainForm.Instance.deleteConfigurationItem.ItemClick -= delete_ItemClick;
             }
             base.Dispose(disposing);
         }

@@ -88,7 +88,7 @@ namespace DirectorApp.Tests
             Assert.Equal("New Instruction for German", title.Text);
             title.Text = "Öffnen";
             CourseManagerControl.ContentInfo.name.Text = "Renamed";
-            Click(form.save1);
+            Click(form.saveContent);
 
             TestData.Get<ComboBoxEdit>(editor, "nmeaMode").EditValue = NmeaMode.None;
             Assert.False(TestData.Get<SpinEdit>(editor, "nmeaStart").Enabled || TestData.Get<SpinEdit>(editor, "nmeaEnd").Enabled);
@@ -112,7 +112,7 @@ namespace DirectorApp.Tests
             var editor = Show(new EditStepControl(step.Oid));
             // Typed as a user types it, into the text box of the spin editor.
             TestData.Get<SpinEdit>(editor, "nmeaStart").Controls[0].Controls.OfType<TextBox>().Single().Text = "8";
-            Click(form.save1);
+            Click(form.saveContent);
 
             var stored = TestData.Reload(file).GetObjectByKey<Step>(step.Oid);
             Assert.Equal(new[] { 8, 8 }, new[] { stored.NmeaStartPos, stored.NmeaEndPos });
@@ -137,7 +137,7 @@ namespace DirectorApp.Tests
             TestData.Call(form, "InitButtons");
             var macros = Show(new MacroControl());
             var grid = TestData.Get<GridControl>(macros, "macroGrid");
-            Click(form.add2);
+            Click(form.addConfigurationItem);
             Assert.Equal("New Macro", new XPCollection<Macro>(TestData.Reload(file)).Single().Command);
 
             ((GridView) grid.MainView).FocusedRowHandle = 0;
@@ -146,20 +146,20 @@ namespace DirectorApp.Tests
             Assert.Equal("New Macro", TestData.Get<TextEdit>(macros, "command").Text);
             TestData.Get<TextEdit>(macros, "command").Text = "Open";
             TestData.Get<MemoEdit>(macros, "description").Text = "Opens";
-            Click(form.save2);
+            Click(form.saveConfigurationItem);
             var stored = new XPCollection<Macro>(TestData.Reload(file)).Single();
             Assert.Equal(new[] { "Open", "Opens", "P" }, new[] { stored.Command, stored.Description, stored.SoftwareProduct.Title });
 
-            Click(form.delete2);
+            Click(form.deleteConfigurationItem);
             Assert.Empty(new XPCollection<Macro>(TestData.Reload(file)));
             Assert.Null(((GridView) grid.MainView).GetRow(0));
 
             // Edited again after the delete: once the view is gone, no save handler of it is left.
-            Click(form.add2);
+            Click(form.addConfigurationItem);
             ((GridView) grid.MainView).FocusedRowHandle = 0;
             TestData.Call(macros, "macroGrid_MouseDoubleClick", grid, Row(grid, 0));
             macros.Dispose();
-            Assert.Null(TestData.Get<Delegate>(form.save2, "ItemClick"));
+            Assert.Null(TestData.Get<Delegate>(form.saveConfigurationItem, "ItemClick"));
         }
 
         [Fact]

@@ -53,7 +53,7 @@ namespace DirectorApp.Tests
             TreeListNode module = course.Nodes[0];
             Assert.Equal("1 - New Module", Label(module));
             Assert.True(form.addModule.Enabled);
-            Assert.False(form.addUnit.Enabled || form.delete1.Enabled);
+            Assert.False(form.addUnit.Enabled || form.deleteContent.Enabled);
 
             tree.FocusedNode = module;
             Assert.True(form.addUnit.Enabled);
@@ -73,7 +73,7 @@ namespace DirectorApp.Tests
             Assert.Equal(new[] { "1 In - New Instruction", "2 In - New Exercise" }, unit.Nodes[1].Nodes.Cast<TreeListNode>().Select(Label));
 
             tree.FocusedNode = unit.Nodes[0];
-            Assert.True(form.delete1.Enabled);
+            Assert.True(form.deleteContent.Enabled);
             TestData.Call(manager, "delete_ItemClick");
             Assert.Equal("1.1.1 - New Test", Label(unit.Nodes[0]));
             manager.Dispose();
@@ -173,7 +173,7 @@ namespace DirectorApp.Tests
                 host.Controls.Add(view);
                 host.Show();
                 Application.DoEvents();
-                Assert.True(form.add3.Enabled && form.delete3.Enabled);
+                Assert.True(form.addMaintenanceItem.Enabled && form.deleteMaintenanceItem.Enabled);
 
                 TestData.Call(view, "add_ItemClick");
                 Assert.Equal("New Template", new XPCollection<Template>(new UnitOfWork()).Single().Name);
