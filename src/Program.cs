@@ -82,12 +82,12 @@ namespace DirectorApp
                 Properties.Settings.Default.Save();
             }
 
-            using (var lgf = new LoginForm(ApplicationType.Director, PlatformConfig.Target, title))
+            using (var loginForm = new LoginForm(ApplicationType.Director, PlatformConfig.Target, title))
             {
                 Log.Trace("Open a Login Dialog");
                 // Any result other than OK, including closing the dialog, ends startup without
                 // opening the main window.
-                if (lgf.ShowDialog() == DialogResult.OK)
+                if (loginForm.ShowDialog() == DialogResult.OK)
                 {
                     Log.Debug("User was successfully LoggedIn, Preapring the main Form");
 
@@ -158,31 +158,31 @@ namespace DirectorApp
             if (ex == null)
                 return;
 
-            StringBuilder exd = new StringBuilder();
-            exd.AppendLine("There is an error occurred in the Application.");
-            exd.AppendLine("Please contact the Jalvino support so we can resolve it as soon as possible");
-            exd.AppendLine("Please provide following information. It is needed for investigation of error");
-            exd.AppendLine();
-            exd.AppendLine("Exception: " + ex.GetType());
-            exd.AppendLine("Message:");
-            exd.AppendLine(ex.Message);
-            exd.AppendLine();
-            var iex = ex.InnerException;
-            while (iex != null)
+            StringBuilder details = new StringBuilder();
+            details.AppendLine("There is an error occurred in the Application.");
+            details.AppendLine("Please contact the Jalvino support so we can resolve it as soon as possible");
+            details.AppendLine("Please provide following information. It is needed for investigation of error");
+            details.AppendLine();
+            details.AppendLine("Exception: " + ex.GetType());
+            details.AppendLine("Message:");
+            details.AppendLine(ex.Message);
+            details.AppendLine();
+            var innerException = ex.InnerException;
+            while (innerException != null)
             {
-                exd.AppendLine("Inner Exception: " + iex.GetType());
-                exd.AppendLine("Message:");
-                exd.AppendLine(iex.Message);
-                exd.AppendLine();
+                details.AppendLine("Inner Exception: " + innerException.GetType());
+                details.AppendLine("Message:");
+                details.AppendLine(innerException.Message);
+                details.AppendLine();
 
-                iex = iex.InnerException;
+                innerException = innerException.InnerException;
             }
-            exd.AppendLine("Stacktrace:");
-            exd.AppendLine(ex.StackTrace);
-            exd.AppendLine("Do you want to continue?");
+            details.AppendLine("Stacktrace:");
+            details.AppendLine(ex.StackTrace);
+            details.AppendLine("Do you want to continue?");
 
             Log.Error("There is an error occurred in the Application.", ex);
-            var result = XtraMessageBox.Show(exd.ToString(), "Application Error occured", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+            var result = XtraMessageBox.Show(details.ToString(), "Application Error occured", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
 
             // Any answer other than Yes ends the message loop; Yes resumes after the failed event
             // when raised from the UI thread.

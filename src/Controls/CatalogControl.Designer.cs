@@ -32,7 +32,7 @@ namespace DirectorApp.Controls
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CatalogControl));
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);
-            this.s = new DevExpress.XtraBars.Bar();
+            this.courseStatusBar = new DevExpress.XtraBars.Bar();
             this.courseBarStaticItem = new DevExpress.XtraBars.BarStaticItem();
             this.courseStatusBarEditItem = new DevExpress.XtraBars.BarEditItem();
             this.courseStatusRepositoryItemRadioGroup = new DevExpress.XtraEditors.Repository.RepositoryItemRadioGroup();
@@ -189,7 +189,7 @@ namespace DirectorApp.Controls
             // barManager
             // 
             this.barManager.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
-            this.s,
+            this.courseStatusBar,
             this.viewBar});
             this.barManager.DockControls.Add(this.barDockControlTop);
             this.barManager.DockControls.Add(this.barDockControlBottom);
@@ -208,17 +208,17 @@ namespace DirectorApp.Controls
             this.courseStatusRepositoryItemComboBox,
             this.courseStatusRepositoryItemRadioGroup});
             // 
-            // s
+            // courseStatusBar
             // 
-            this.s.BarName = "Tools";
-            this.s.DockCol = 0;
-            this.s.DockRow = 0;
-            this.s.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
-            this.s.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            this.courseStatusBar.BarName = "Tools";
+            this.courseStatusBar.DockCol = 0;
+            this.courseStatusBar.DockRow = 0;
+            this.courseStatusBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
+            this.courseStatusBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.courseBarStaticItem),
             new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.courseStatusBarEditItem, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
             new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.enterCourseBarButtonItem, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
-            this.s.Text = "CourseS Status";
+            this.courseStatusBar.Text = "CourseS Status";
             // 
             // courseBarStaticItem
             // 
@@ -1219,7 +1219,7 @@ namespace DirectorApp.Controls
         #endregion
 
         private DevExpress.XtraBars.BarManager barManager;
-        private DevExpress.XtraBars.Bar s;
+        private DevExpress.XtraBars.Bar courseStatusBar;
         private DevExpress.XtraBars.BarStaticItem courseBarStaticItem;
         private DevExpress.XtraBars.BarDockControl barDockControlTop;
         private DevExpress.XtraBars.BarDockControl barDockControlBottom;

@@ -61,9 +61,9 @@ namespace DirectorApp.Controls
             // refers to it. The new member always starts as German.
             Course course = new Course(XpoHelper.Instance);
             XpoHelper.Instance.CommitChanges();
-            CourseMember my_courseMember = new CourseMember(XpoHelper.Instance);
-            my_courseMember.Course = course;
-            my_courseMember.Language = Language.German;
+            CourseMember courseMember = new CourseMember(XpoHelper.Instance);
+            courseMember.Course = course;
+            courseMember.Language = Language.German;
             XpoHelper.Instance.CommitChanges();
 
             RefreshCourseData();
@@ -76,7 +76,7 @@ namespace DirectorApp.Controls
             //----------------------------------------------------------------------------
             
             // set the active filter to a specific course status
-            this.courseStatusBarEditItem.EditValue = (object)CourseStatus.Released;
+            this.courseStatusBarEditItem.EditValue = CourseStatus.Released;
 
             // A saved filter string takes precedence over the Released default. The radio group is
             // still set to Released above, so on startup it can show a status that differs from
@@ -153,9 +153,9 @@ namespace DirectorApp.Controls
             Log.Debug("Course Status Select Command invoked", null);
             CourseStatus status = (CourseStatus)((RadioGroup)sender).EditValue;
 
-            // Any status whose underlying value is 999 clears the status filter and shows every
-            // course; every other value filters the grid by that exact status.
-            if ((int)status == 999)
+            // All clears the status filter and shows every course; every other value filters the
+            // grid by that exact status.
+            if (status == CourseStatus.All)
             {
                 this.mainGridView.ActiveFilterCriteria = null;
             }

@@ -43,7 +43,7 @@ namespace DirectorApp.Controls
         private TextEdit command;
         private LayoutControlItem layoutControlItem3;
         private GridColumn colCommand;
-        private GridColumn colDescription0;
+        private GridColumn colDescription;
         private RepositoryItemMemoEdit repositoryItemMemoEdit1;
         private MemoEdit description;
         private LayoutControlItem layoutControlItem2;
@@ -192,7 +192,7 @@ namespace DirectorApp.Controls
             gridColumn1 = new GridColumn();
             gridColumn2 = new GridColumn();
             colCommand = new GridColumn();
-            colDescription0 = new GridColumn();
+            colDescription = new GridColumn();
             repositoryItemMemoEdit1 = new RepositoryItemMemoEdit();
             layoutControl1 = new LayoutControl();
             parameter = new TextEdit();
@@ -240,7 +240,7 @@ namespace DirectorApp.Controls
             // 
             // macroView
             // 
-            macroView.Columns.AddRange(new GridColumn[] { colOid, colCode, gridColumn1, gridColumn2, colCommand, colDescription0 });
+            macroView.Columns.AddRange(new GridColumn[] { colOid, colCode, gridColumn1, gridColumn2, colCommand, colDescription });
             macroView.GridControl = macroGrid;
             macroView.Name = "macroView";
             macroView.OptionsDetail.ShowDetailTabs = false;
@@ -279,14 +279,14 @@ namespace DirectorApp.Controls
             colCommand.Visible = true;
             colCommand.VisibleIndex = 0;
             // 
-            // colDescription0
+            // colDescription
             // 
-            colDescription0.ColumnEdit = repositoryItemMemoEdit1;
-            colDescription0.FieldName = "Description";
-            colDescription0.Name = "colDescription0";
-            colDescription0.OptionsColumn.AllowEdit = false;
-            colDescription0.Visible = true;
-            colDescription0.VisibleIndex = 1;
+            colDescription.ColumnEdit = repositoryItemMemoEdit1;
+            colDescription.FieldName = "Description";
+            colDescription.Name = "colDescription";
+            colDescription.OptionsColumn.AllowEdit = false;
+            colDescription.Visible = true;
+            colDescription.VisibleIndex = 1;
             // 
             // repositoryItemMemoEdit1
             // 

@@ -23,9 +23,9 @@ namespace DirectorApp.Controls
         private LayoutControlItem layoutControlItem19;
         private LayoutControlItem layoutControlItem32;
         private XtraTabPage xtraTabPage8;
-        private RtfEdit object_3bc8f09f_6a53_48cb_b686_cd21580fc81d;
+        private RtfEdit successRtfEdit;
         private XtraTabPage xtraTabPage10;
-        private RtfEdit object_d5a1a445_d24c_4fea_8eb9_741efaa2282b;
+        private RtfEdit failedRtfEdit;
         public TextEdit title;
         public RtfEditControl introduction;
         public RtfEditControl success;
@@ -65,10 +65,10 @@ namespace DirectorApp.Controls
             layoutControlItem32 = new LayoutControlItem();
             xtraTabPage8 = new XtraTabPage();
             success = new RtfEditControl();
-            object_3bc8f09f_6a53_48cb_b686_cd21580fc81d = new RtfEdit(components);
+            successRtfEdit = new RtfEdit(components);
             xtraTabPage10 = new XtraTabPage();
             failed = new RtfEditControl();
-            object_d5a1a445_d24c_4fea_8eb9_741efaa2282b = new RtfEdit(components);
+            failedRtfEdit = new RtfEdit(components);
             ((ISupportInitialize)(tabControl13)).BeginInit();
             tabControl13.SuspendLayout();
             xtraTabPage7.SuspendLayout();
@@ -189,7 +189,7 @@ namespace DirectorApp.Controls
             // 
             // success
             // 
-            success.Controls.Add(object_3bc8f09f_6a53_48cb_b686_cd21580fc81d);
+            success.Controls.Add(successRtfEdit);
             success.Dock = DockStyle.Fill;
             success.Location = new System.Drawing.Point(0, 0);
             success.Name = "success";
@@ -197,14 +197,14 @@ namespace DirectorApp.Controls
             success.Size = new System.Drawing.Size(1195, 652);
             success.TabIndex = 6;
             // 
-            // object_3bc8f09f_6a53_48cb_b686_cd21580fc81d
+            // successRtfEdit
             // 
-            object_3bc8f09f_6a53_48cb_b686_cd21580fc81d.ActiveViewType = DevExpress.XtraRichEdit.RichEditViewType.Simple;
-            object_3bc8f09f_6a53_48cb_b686_cd21580fc81d.Dock = DockStyle.Fill;
-            object_3bc8f09f_6a53_48cb_b686_cd21580fc81d.Location = new System.Drawing.Point(0, 31);
-            object_3bc8f09f_6a53_48cb_b686_cd21580fc81d.Name = "object_3bc8f09f_6a53_48cb_b686_cd21580fc81d";
-            object_3bc8f09f_6a53_48cb_b686_cd21580fc81d.Size = new System.Drawing.Size(1195, 621);
-            object_3bc8f09f_6a53_48cb_b686_cd21580fc81d.TabIndex = 0;
+            successRtfEdit.ActiveViewType = DevExpress.XtraRichEdit.RichEditViewType.Simple;
+            successRtfEdit.Dock = DockStyle.Fill;
+            successRtfEdit.Location = new System.Drawing.Point(0, 31);
+            successRtfEdit.Name = "successRtfEdit";
+            successRtfEdit.Size = new System.Drawing.Size(1195, 621);
+            successRtfEdit.TabIndex = 0;
             // 
             // xtraTabPage10
             // 
@@ -215,7 +215,7 @@ namespace DirectorApp.Controls
             // 
             // failed
             // 
-            failed.Controls.Add(object_d5a1a445_d24c_4fea_8eb9_741efaa2282b);
+            failed.Controls.Add(failedRtfEdit);
             failed.Dock = DockStyle.Fill;
             failed.Location = new System.Drawing.Point(0, 0);
             failed.Name = "failed";
@@ -223,14 +223,14 @@ namespace DirectorApp.Controls
             failed.Size = new System.Drawing.Size(1195, 652);
             failed.TabIndex = 0;
             // 
-            // object_d5a1a445_d24c_4fea_8eb9_741efaa2282b
+            // failedRtfEdit
             // 
-            object_d5a1a445_d24c_4fea_8eb9_741efaa2282b.ActiveViewType = DevExpress.XtraRichEdit.RichEditViewType.Simple;
-            object_d5a1a445_d24c_4fea_8eb9_741efaa2282b.Dock = DockStyle.Fill;
-            object_d5a1a445_d24c_4fea_8eb9_741efaa2282b.Location = new System.Drawing.Point(0, 31);
-            object_d5a1a445_d24c_4fea_8eb9_741efaa2282b.Name = "object_d5a1a445_d24c_4fea_8eb9_741efaa2282b";
-            object_d5a1a445_d24c_4fea_8eb9_741efaa2282b.Size = new System.Drawing.Size(1195, 621);
-            object_d5a1a445_d24c_4fea_8eb9_741efaa2282b.TabIndex = 0;
+            failedRtfEdit.ActiveViewType = DevExpress.XtraRichEdit.RichEditViewType.Simple;
+            failedRtfEdit.Dock = DockStyle.Fill;
+            failedRtfEdit.Location = new System.Drawing.Point(0, 31);
+            failedRtfEdit.Name = "failedRtfEdit";
+            failedRtfEdit.Size = new System.Drawing.Size(1195, 621);
+            failedRtfEdit.TabIndex = 0;
             // 
             // TestContentControl
             // 

@@ -497,10 +497,10 @@ namespace DirectorApp.Helper
                         node.Nodes.Clear();
                         foreach (ViewRecord result in xpview)
                         {
-                            var topic = TreeList.AppendNode(
+                            var step = TreeList.AppendNode(
                                 new object[] {result["ContentName"], STEP_TYPE, result["Oid"]}, node);
-                            topic.SetValue(COLUMN_NAME_NAME,
-                                (TreeList.GetNodeIndex(topic) + 1).ToString() + " In - " + result["ContentName"]);
+                            step.SetValue(COLUMN_NAME_NAME,
+                                (TreeList.GetNodeIndex(step) + 1).ToString() + " In - " + result["ContentName"]);
                         }
                     }
                 }
