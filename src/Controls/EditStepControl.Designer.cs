@@ -26,8 +26,8 @@ namespace DirectorApp.Controls
 	{
 		private void InitializeComponent()
 		{
-			SerializableAppearanceObject item = new SerializableAppearanceObject();
-			SerializableAppearanceObject item2 = new SerializableAppearanceObject();
+			SerializableAppearanceObject serializableAppearanceObject1 = new SerializableAppearanceObject();
+			SerializableAppearanceObject serializableAppearanceObject2 = new SerializableAppearanceObject();
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(EditStepControl));
 			this.layoutControl1 = new LayoutControl();
 			this.enableSequence = new CheckEdit();
@@ -608,8 +608,8 @@ namespace DirectorApp.Controls
 			this.audio.Name = "audio";
 			this.audio.Properties.Buttons.AddRange(new EditorButton[]
 			{
-				new EditorButton(ButtonPredefines.Plus, "Add", -1, true, true, false, ImageLocation.MiddleCenter, null, new KeyShortcut(Keys.None), item, "", null, null, true),
-				new EditorButton(ButtonPredefines.Delete, "Remove", -1, true, true, false, ImageLocation.MiddleCenter, null, new KeyShortcut(Keys.None), item2, "", null, null, true)
+				new EditorButton(ButtonPredefines.Plus, "Add", -1, true, true, false, ImageLocation.MiddleCenter, null, new KeyShortcut(Keys.None), serializableAppearanceObject1, "", null, null, true),
+				new EditorButton(ButtonPredefines.Delete, "Remove", -1, true, true, false, ImageLocation.MiddleCenter, null, new KeyShortcut(Keys.None), serializableAppearanceObject2, "", null, null, true)
 			});
 			this.audio.Size = new Size(1041, 20);
 			this.audio.StyleController = this.layoutControl1;
