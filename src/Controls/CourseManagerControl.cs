@@ -135,7 +135,7 @@ namespace DirectorApp.Controls
                 editorNode = node;
                 editor = new EditStepControl((int) node.GetValue(TreeWorker.COLUMN_NAME_OID));
                 contentPanel.Controls.Add(editor);
-                MainForm.Instance.saveContent.ItemClick += save1_ItemClick;
+                MainForm.Instance.saveContent.ItemClick += saveContent_ItemClick;
             }
             UpdateButtons();
         }
@@ -152,7 +152,7 @@ namespace DirectorApp.Controls
         {
             if (editor == null) return;
             if (save) editor.SaveControl();
-            MainForm.Instance.saveContent.ItemClick -= save1_ItemClick;
+            MainForm.Instance.saveContent.ItemClick -= saveContent_ItemClick;
             contentPanel.Controls.Remove(editor);
             editor.Dispose();
             editor = null;
@@ -228,7 +228,7 @@ namespace DirectorApp.Controls
         /// <summary>
         /// Runs after the step editor's own save handler, which was attached before it.
         /// </summary>
-        private void save1_ItemClick(object sender, ItemClickEventArgs e)
+        private void saveContent_ItemClick(object sender, ItemClickEventArgs e)
         {
             worker.refreshFocusedNode();
         }
